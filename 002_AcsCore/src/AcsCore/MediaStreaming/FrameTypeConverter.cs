@@ -1,0 +1,13 @@
+using System;
+using Axis.MediaStreaming;
+
+namespace AcsCore.MediaStreaming
+{
+    internal static class FrameTypeConverter
+    {
+        public static FrameType GetFrameType(Boolean keyFrame)
+        {
+            return keyFrame ? FrameType.IFrame : FrameType.PFrame;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace AcsCore.Transcoding
+{
+	public enum TranscodingVideoEncodingFormat
+	{
+		Automatic,
+		H264,
+		Mjpeg
+	}
+}

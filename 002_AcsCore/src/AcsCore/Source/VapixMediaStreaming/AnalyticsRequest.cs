@@ -1,0 +1,9 @@
+namespace AcsCore.VapixMediaStreaming
+{
+	public enum AnalyticsRequest
+	{
+		NoAnalytics,
+		BoundingBox,
+		Polygon
+	}
+}

@@ -1,0 +1,9 @@
+namespace AcsCore.VapixMediaStreaming
+{
+	public enum AudioRequest
+	{
+		AudioRequired,
+		NoAudio,
+		Unessential
+	}
+}

@@ -1,0 +1,8 @@
+namespace AcsCore.VapixMediaStreaming
+{
+	public enum SchemaMode
+	{
+		Http,
+		Https
+	}
+}

@@ -1,0 +1,10 @@
+namespace AcsCore.Export
+{
+    public enum FilePlayerTiltOrientation
+    {
+        Undefined,
+        Wall,
+        Ceiling,
+        Desk
+    }
+}

@@ -1,0 +1,9 @@
+namespace AcsCore.Export
+{
+    public enum MediaContainerFormat
+    {
+        Asf,
+        Mp4,
+        Mkv
+    }
+}

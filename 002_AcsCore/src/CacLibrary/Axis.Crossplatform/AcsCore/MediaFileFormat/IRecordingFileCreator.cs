@@ -1,0 +1,7 @@
+namespace AcsCore.MediaFileFormat
+{
+    public interface IRecordingFileCreator
+    {
+        RecordingStreamPair CreateRecordingStreamPair(FileWriterId fileWriterId);
+    }
+}

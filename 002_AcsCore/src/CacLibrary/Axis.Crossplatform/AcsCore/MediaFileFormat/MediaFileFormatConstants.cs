@@ -1,0 +1,7 @@
+namespace AcsCore.MediaFileFormat
+{
+    public static class MediaFileFormatConstants
+    {
+        public const string DefaultFileNameSuffix = @".acsm";
+    }
+}

@@ -1,0 +1,9 @@
+namespace AcsCore.MediaFileFormat
+{
+    public enum StartPosition
+    {
+        BeforeOrAtStartTime,
+
+        AfterStartTime
+    }
+}

@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+
+namespace WindowsClientApi.DeviceHandling.SetConfiguration
+{
+    [DataContract]
+    public enum HttpRequestMethodDto
+    {
+        [EnumMember]
+        Post,
+
+        [EnumMember]
+        Get
+    }
+}

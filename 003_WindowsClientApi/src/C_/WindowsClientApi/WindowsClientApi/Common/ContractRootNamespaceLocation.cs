@@ -1,0 +1,6 @@
+namespace WindowsClientApi.Common;
+
+public abstract class ContractRootNamespaceLocation {
+    protected ContractRootNamespaceLocation() {
+    }
+}

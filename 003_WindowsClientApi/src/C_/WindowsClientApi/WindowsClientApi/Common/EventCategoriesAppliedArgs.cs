@@ -1,0 +1,7 @@
+namespace WindowsClientApi.Common;
+
+[Dto]
+public class EventCategoriesAppliedArgs : ServerEventArgs {
+    public EventCategoriesAppliedArgs() {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace WindowsClientApi.Common {
+  [AttributeUsage(AttributeTargets.Interface)]
+  public sealed class FacadeAttribute : Attribute {
+    public FacadeAttribute() {
+    }
+  }
+}

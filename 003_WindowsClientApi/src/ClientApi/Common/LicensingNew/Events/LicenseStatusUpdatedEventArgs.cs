@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace WindowsClientApi.Common.LicensingNew.Events
+{
+    [DataContract]
+    public class LicenseStatusUpdatedEventArgs : ServerEventArgs
+    {
+        public LicenseStatusUpdatedEventArgs() : base()
+        {
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System.Runtime.Serialization;
+using WindowsClientApi.Common;
+
+namespace WindowsClientApi.Services.Plugins
+{
+    [DataContract]
+    public class PluginStatusUpdatedEventArgs : ServerEventArgs { }
+}

@@ -1,0 +1,7 @@
+namespace WindowsClientApi.Common.IpcRemoteFacades.License
+{
+    public interface ILicenseIpcFacade
+    {
+        void SetImplicitNvrLicense(int acsNumberOfLicensedCamera);
+    }
+}

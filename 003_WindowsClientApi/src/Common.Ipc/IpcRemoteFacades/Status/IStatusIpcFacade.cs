@@ -1,0 +1,7 @@
+namespace WindowsClientApi.Common.IpcRemoteFacades.Status
+{
+    public interface IStatusIpcFacade
+    {
+        StatusDto Status { get; }
+    }
+}

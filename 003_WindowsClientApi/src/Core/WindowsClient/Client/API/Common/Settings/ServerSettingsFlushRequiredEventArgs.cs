@@ -1,0 +1,10 @@
+namespace WindowsClientApi.Common.Settings
+{
+    [Dto]
+    public class ServerSettingsFlushRequiredEventArgs : ServerEventArgs
+    {
+        public ServerSettingsFlushRequiredEventArgs()
+        {
+        }
+    }
+}

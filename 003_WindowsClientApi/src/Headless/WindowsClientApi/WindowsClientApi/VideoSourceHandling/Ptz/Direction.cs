@@ -1,0 +1,9 @@
+namespace WindowsClientApi.VideoSourceHandling.Ptz;
+
+public enum Direction
+{
+    Left,
+    Right,
+    Up,
+    Down
+}

@@ -1,0 +1,10 @@
+namespace WindowsClientApi.VideoSourceHandling.TimeOverlay;
+
+public enum SetOverlayResult
+{
+    InsufficientInformation,
+    NotSupported,
+    AlreadyExists,
+    Set,
+    Failed
+}

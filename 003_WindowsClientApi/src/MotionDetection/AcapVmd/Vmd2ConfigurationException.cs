@@ -1,0 +1,10 @@
+namespace WindowsClientApi.Video.MotionDetection.AcapVmd
+{
+  public class Vmd2ConfigurationException : AcapVmdConfigurationException
+  {
+    public Vmd2ConfigurationException(string message)
+      : base(message)
+    {
+    }
+  }
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.ServiceModel;
+using Axis.Core.Text;
+using WindowsClientApi.Common.Versions;
+namespace WindowsClientApi.ServiceControl
+{
+    // installed plugin has faulted
+    [Serializable]
+    public class InstalledPluginFaultedStateEvent : ServerStatusEvent
+    {
+        public string PluginName { get; set; }
+
+        public override string CreateLogMessage() => Txt.I($"[{nameof(InstalledPluginFaultedStateEvent)}: {nameof(PluginName)}={PluginName}]");
+    }
+}

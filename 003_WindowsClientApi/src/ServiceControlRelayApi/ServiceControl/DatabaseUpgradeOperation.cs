@@ -1,0 +1,17 @@
+namespace WindowsClientApi.ServiceControl
+{
+    public enum DatabaseUpgradeOperation
+    {
+        CreateTable,
+
+        DropTable,
+
+        AlterTable,
+
+        Insert,
+
+        Delete,
+
+        Update
+    }
+}

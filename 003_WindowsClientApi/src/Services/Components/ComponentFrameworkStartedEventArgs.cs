@@ -1,0 +1,11 @@
+using WindowsClientApi.Common;
+
+namespace WindowsClientApi.Services.Components;
+
+[Dto]
+public class ComponentFrameworkStartedEventArgs : ServerEventArgs
+{
+    public ComponentFrameworkStartedEventArgs()
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace WindowsClientApi.Services.InstallationVerifier;
+
+public class NoValidDevicesException : Exception
+{
+    public NoValidDevicesException()
+    {
+    }
+    
+}

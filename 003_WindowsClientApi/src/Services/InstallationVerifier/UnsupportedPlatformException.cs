@@ -1,0 +1,9 @@
+namespace WindowsClientApi.Services.InstallationVerifier
+{
+    public class UnsupportedPlatformException : Exception
+    {
+        public UnsupportedPlatformException()
+        {
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace WindowsClientApi.Services.Schedules.Dtos;
+
+using System.Text.Json.Serialization;
+using JetBrains.Annotations;
+using WindowsClientApi.Common;
+using WindowsClientApi.Services.Schedules.Dtos;
+
+[Dto]
+public class AlwaysScheduleDto : ScheduleDto
+{
+    public AlwaysScheduleDto(
+        int id,
+        string name,
+        TimeSlotTypeDto timeSlotType,
+        IReadOnlyList<TimeSlotDto> timeSlots,
+        bool isInUse) : base(id, name, timeSlotType, timeSlots, isInUse)
+    {
+    }
+
+    public AlwaysScheduleDto()
+    {
+    }
+}

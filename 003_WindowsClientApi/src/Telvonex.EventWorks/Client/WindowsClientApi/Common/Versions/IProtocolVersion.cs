@@ -1,0 +1,6 @@
+namespace WindowsClientApi.Common.Versions;
+
+public interface IProtocolVersion
+{
+    Version Version { get; }
+}

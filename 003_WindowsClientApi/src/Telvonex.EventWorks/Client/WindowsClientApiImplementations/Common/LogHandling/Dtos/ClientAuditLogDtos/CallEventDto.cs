@@ -1,0 +1,9 @@
+namespace WindowsClientApi.Common.LogHandling.Dtos.ClientAuditLogDtos;
+
+public enum CallEventDto
+{
+    None,
+    CallIgnore,
+    CallAnswer,
+    CallEnd
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Globalization;
+
+namespace WindowsClientApi.VideoSourceHandling.MotionDetection.AcapVmd
+{
+    public class AcapVmdConfigurationException : Exception
+    {
+        public AcapVmdConfigurationException(string message) : base(message)
+        {
+        }
+
+        public AcapVmdConfigurationException(string format, params Object[] args)
+            : base(string.Format(CultureInfo.InvariantCulture, format, args))
+        {
+        }
+
+        public AcapVmdConfigurationException(string message, Exception innerException) : base(message, innerException)
+        {
+        }
+
+        public AcapVmdConfigurationException(Exception innerException, string format, params Object[] args)
+            : base(string.Format(CultureInfo.InvariantCulture, format, args), innerException)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace WindowsClientApi.VideoSourceHandling.MotionDetection.AcapVmd
+{
+    public class Vmd2ConfigurationException : AcapVmdConfigurationException
+    {
+        public Vmd2ConfigurationException(string message) : base(message)
+        {
+        }
+    }
+}

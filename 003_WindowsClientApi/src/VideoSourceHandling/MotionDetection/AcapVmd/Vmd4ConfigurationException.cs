@@ -1,0 +1,9 @@
+namespace WindowsClientApi.VideoSourceHandling.MotionDetection.AcapVmd
+{
+    public class Vmd4ConfigurationException : AcapVmdConfigurationException
+    {
+        public Vmd4ConfigurationException(string message) : base(message)
+        {
+        }
+    }
+}

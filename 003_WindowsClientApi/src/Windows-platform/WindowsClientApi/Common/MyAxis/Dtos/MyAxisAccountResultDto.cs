@@ -1,0 +1,11 @@
+namespace WindowsClientApi.Common.MyAxis.Dtos
+{
+    public enum MyAxisAccountResultDto
+    {
+        Ok,
+        Failed,
+        InvalidCredentials,
+        NoContact,
+        RemoteAccessEnabled,
+    }
+}

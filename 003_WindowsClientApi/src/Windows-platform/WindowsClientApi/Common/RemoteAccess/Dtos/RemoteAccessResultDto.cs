@@ -1,0 +1,14 @@
+namespace WindowsClientApi.Common.RemoteAccess.Dtos
+{
+    public enum RemoteAccessResultDto
+    {
+        Canceled,
+        Ok,
+        Failed,
+        NoMyAxisAccountDefined,
+        InvalidCredentials,
+        NoContact,
+        MyAxisAccountHasChanged,
+        InvalidSession
+    }
+}

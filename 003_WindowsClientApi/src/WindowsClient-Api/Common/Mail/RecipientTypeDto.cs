@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+namespace WindowsClientApi.Common.Mail
+{
+    [DataContract]
+    public enum RecipientTypeDto
+    {
+        [EnumMember]
+        To,
+        [EnumMember]
+        CC,
+        [EnumMember]
+        Bcc
+    }
+}

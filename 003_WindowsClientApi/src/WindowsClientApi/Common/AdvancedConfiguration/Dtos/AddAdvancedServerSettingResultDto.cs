@@ -1,0 +1,9 @@
+namespace WindowsClientApi.Common.AdvancedConfiguration.Dtos;
+
+public enum AddAdvancedServerSettingResultDto
+{
+    InvalidSetting,
+    InvalidValue,
+    SuccessDefaultValue,
+    Success
+}

@@ -1,0 +1,8 @@
+namespace WindowsClientApi.Common;
+
+public enum DatabaseModification
+{
+    Created,
+    Deleted,
+    Updated
+}

@@ -1,0 +1,8 @@
+namespace WindowsClientApi.Common;
+
+public enum DatabaseName
+{
+    Main,
+    Log,
+    Recording,
+}

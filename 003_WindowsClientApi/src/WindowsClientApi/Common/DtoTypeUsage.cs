@@ -1,0 +1,6 @@
+namespace WindowsClientApi.Common;
+
+public enum DtoTypeUsage
+{
+    Default, Composition
+}

@@ -1,0 +1,6 @@
+namespace WindowsClientApi.Common.FileStreaming;
+
+public enum ImageFormat
+{
+    Jpeg
+}

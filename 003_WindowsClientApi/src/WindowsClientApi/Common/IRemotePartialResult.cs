@@ -1,0 +1,6 @@
+namespace WindowsClientApi.Common;
+
+public interface IRemotePartialResult<T>
+{
+    void Report(T result);
+}

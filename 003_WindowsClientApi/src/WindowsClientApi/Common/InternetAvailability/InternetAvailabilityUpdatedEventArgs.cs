@@ -1,0 +1,6 @@
+namespace WindowsClientApi.Common.InternetAvailability;
+
+[Dto]
+public class InternetAvailabilityUpdatedEventArgs : ServerEventArgs
+{
+}

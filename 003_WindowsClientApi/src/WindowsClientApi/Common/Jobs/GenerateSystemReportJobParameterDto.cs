@@ -1,0 +1,10 @@
+using System.Text.Json.Serialization;
+
+namespace WindowsClientApi.Common.Jobs;
+
+[Dto]
+public class GenerateSystemReportJobParameterDto : JobParameterDto
+{
+    [JsonInclude]
+    public Guid SystemReportFileHandle { get; set; }
+}

@@ -1,0 +1,12 @@
+namespace WindowsClientApi.Common.Jobs;
+
+public enum JobStatus
+{
+    Pending,
+    Ongoing,
+    Finished,
+    Error,
+    Canceling,
+    Canceled,
+    PartiallyFailed
+}

@@ -1,0 +1,8 @@
+namespace WindowsClientApi.Common.Licensing.Dtos;
+
+public enum LicenseModeDto
+{
+    Unregistered,
+    Registered,
+    Reactivate
+}

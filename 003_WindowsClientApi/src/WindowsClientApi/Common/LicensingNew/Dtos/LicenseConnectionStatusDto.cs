@@ -1,0 +1,8 @@
+namespace WindowsClientApi.Common.LicensingNew.Dtos;
+
+public enum LicenseConnectionStatusDto
+{
+    Online,
+    Offline,
+    ForcedOffline,
+}

@@ -1,0 +1,11 @@
+namespace WindowsClientApi.Common.LicensingNew.Dtos;
+
+public enum LicenseStatusDto
+{
+    Unlicensed,
+    Trial,
+    ResyncGrace,
+    LicenseGrace,
+    Licensed,
+    SoftUnlicensed,
+}

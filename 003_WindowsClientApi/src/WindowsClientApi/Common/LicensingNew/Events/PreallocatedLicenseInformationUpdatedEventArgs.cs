@@ -1,0 +1,8 @@
+using System.ServiceModel;
+
+namespace WindowsClientApi.Common.LicensingNew.Events;
+
+[Dto]
+public class PreallocatedLicenseInformationUpdatedEventArgs : ServerEventArgs
+{
+}

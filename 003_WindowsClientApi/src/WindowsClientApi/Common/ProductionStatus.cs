@@ -1,0 +1,6 @@
+namespace WindowsClientApi.Common;
+
+public enum ProductionStatus
+{
+    Release, Beta, Preview
+}

@@ -1,0 +1,17 @@
+using System.Runtime.Serialization;
+
+namespace WindowsClientApi.Common.ServerManagement.Dtos
+{
+    [DataContract]
+    public enum ServerRoleDto
+    {
+        [EnumMember]
+        DeviceServer,
+
+        [EnumMember]
+        PrimaryServer,
+
+        [EnumMember]
+        SystemServer
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace WindowsClientApi.CommonExceptions;
+
+public class ApiException : Exception
+{
+    public ApiException()
+    {
+    }
+
+    public ApiException(string message) : base(message)
+    {
+    }
+}

@@ -1,0 +1,14 @@
+namespace WindowsClientApi.CommonExceptions;
+
+public class ExceptionDto
+{
+    public ExceptionDto(string type, string message)
+    {
+        Type = type;
+        Message = message;
+    }
+
+    public string Type { get; }
+
+    public string Message { get; }
+}

@@ -1,0 +1,7 @@
+namespace WindowsClientApi.DeviceHandling.AssignIp;
+
+public enum AddressStatus
+{
+    NotFoundOccupied,
+    FoundOccupied
+}

@@ -1,0 +1,9 @@
+using WindowsClientApi.Common;
+
+namespace WindowsClientApi.DeviceHandling.Certificates;
+
+/// <summary>Event args for certificate setting changed</summary>
+[Dto]
+public class CertficateSettingsChangedEventArgs : ServerEventArgs
+{
+}

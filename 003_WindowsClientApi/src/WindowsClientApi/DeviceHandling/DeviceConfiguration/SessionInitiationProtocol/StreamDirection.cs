@@ -1,0 +1,8 @@
+namespace WindowsClientApi.DeviceHandling.DeviceConfiguration.SessionInitiationProtocol;
+
+public enum StreamDirection
+{
+    SendOnly,
+    ReceiveOnly,
+    SendReceive
+}

@@ -1,0 +1,7 @@
+namespace WindowsClientApi.DeviceHandling.DeviceConfiguration.SessionInitiationProtocol;
+
+public enum TransportMode
+{
+    Udp,
+    Tcp
+}

@@ -1,0 +1,12 @@
+using WindowsClientApi.Common;
+
+namespace WindowsClientApi.DeviceHandling.IO
+{
+    [DtoAttribute]
+    public class IOPortFlushRequiredEventArgs : ServerEventArgs
+    {
+        public IOPortFlushRequiredEventArgs()
+        {
+        }
+    }
+}

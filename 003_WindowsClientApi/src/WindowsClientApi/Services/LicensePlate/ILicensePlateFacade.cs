@@ -1,0 +1,12 @@
+using System.ServiceModel;
+using System.Threading;
+using System.Threading.Tasks;
+using WindowsClientApi.Common;
+
+namespace WindowsClientApi.Services.LicensePlate;
+
+[ServiceContract]
+public interface ILicensePlateFacade
+{
+  Task SubscribeToLicensePlateEventAsync(IdDto deviceDto, IRemoteResults<LicensePlateDto> remotePartialResult, CancellationToken ct);
+}

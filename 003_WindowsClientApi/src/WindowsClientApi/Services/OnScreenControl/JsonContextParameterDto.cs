@@ -1,0 +1,11 @@
+using WindowsClientApi.Common;
+
+namespace WindowsClientApi.Services.OnScreenControl;
+
+[Dto]
+public class JsonContextParameterDto : ParameterBaseDto
+{
+    public JsonContextParameterDto()
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace WindowsClientApi.Services.Plugins
+{
+	using System.Runtime.Serialization;
+	using WindowsClientApi.Common;
+
+	[DataContract]
+	public class PluginDataRemovalRequiredEventArgs : ServerEventArgs
+	{
+	}
+}

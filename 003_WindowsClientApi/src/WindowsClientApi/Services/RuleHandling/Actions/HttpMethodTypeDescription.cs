@@ -1,0 +1,16 @@
+using System;
+
+namespace WindowsClientApi.Services.RuleHandling.Actions;
+
+public static class HttpMethodTypeDescription
+{
+    public static string GetDescription(this HttpMethodType httpMethodType)
+    {
+        return httpMethodType switch
+        {
+            HttpMethodType.Get => "GET",
+            HttpMethodType.Post => "POST",
+            _ => throw new ArgumentException("Unknown http method type: " + httpMethodType, "httpMethodType")
+        };
+    }
+}

@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace WindowsClientApi.Services.SoftwareUpgradeCheck;
+
+[DataContract]
+public enum CheckForUpgradeIntervalDto
+{
+	[EnumMember]
+	Never,
+	[EnumMember]
+	ClientStartup
+}

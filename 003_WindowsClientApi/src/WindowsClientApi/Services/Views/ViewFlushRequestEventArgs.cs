@@ -1,0 +1,11 @@
+using WindowsClientApi.Common;
+
+namespace WindowsClientApi.Services.Views;
+
+[Dto]
+public class ViewFlushRequestEventArgs : ServerEventArgs
+{
+    public ViewFlushRequestEventArgs()
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+using WindowsClientApi.Services.Views.Layout;
+
+namespace WindowsClientApi.Services.Views.ViewFrame;
+
+public interface IContainerViewFrameDto
+{
+    IReadOnlyList<LayoutItemDto> LayoutItems { get; }
+}

@@ -1,0 +1,11 @@
+using WindowsClientApi.Common;
+
+namespace WindowsClientApi.Services.WebPages;
+
+[Dto]
+public class WebPageFlushRequiredEventArgs : ServerEventArgs
+{
+    public WebPageFlushRequiredEventArgs()
+    {
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using System.Runtime.Serialization;
+using Axis.Core;
+using WindowsClientApi.Common;
+using WindowsClientApi.Services.Views.ViewFrame;
+
+namespace WindowsClientApi.Video.ExternalData.Management
+{
+    [DataContract]
+    public class EditExternalEventSourceRequestDto : Dto, IExternalEventSourceRequestDto
+    {
+        public EditExternalEventSourceRequestDto(Guid serverId, int sourceId, string sourceKey, string name, ViewFrameDto view) : base(serverId)
+        {
+            SourceId = sourceId;
+            SourceKey = sourceKey;
+            Name = name;
+            View = view;
+        }
+
+        [DataMember]
+        public int SourceId { get; private set; }
+
+        [DataMember]
+        public string SourceKey { get; private set; }
+
+        [DataMember]
+        public string Name { get; private set; }
+
+        [DataMember]
+        public ViewFrameDto View { get; private set; }
+
+        public EditExternalEventSourceRequestDto With(With<Guid> serverId = default,
+            With<int> sourceId = default,
+            With<string> sourceKey = default,
+            With<string> name = default,
+            With<ViewFrameDto> view = default)
+        {
+            return new EditExternalEventSourceRequestDto(
+                serverId.Or(ServerId),
+                sourceId.Or(SourceId),
+                sourceKey.Or(SourceKey),
+                name.Or(Name),
+                view.Or(View));
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace WindowsClientApi.DeviceHandling.DeviceDiscovery
+{
+    public enum CredentialStatus
+    {
+        Unknown,
+        Invalid,
+        Valid
+    }
+}

@@ -1,0 +1,9 @@
+namespace WindowsClientApi.DeviceHandling.DeviceDiscovery
+{
+    public enum DiscoveryCacheTypeDto
+    {
+        AddedOrUpdated,
+        Removed,
+        Cached
+    }
+}

@@ -1,0 +1,9 @@
+namespace WindowsClientApi.DeviceHandling.DeviceDiscovery
+{
+    public enum DiscoveryTypeDto
+    {
+        AutoDiscovery,
+        DemoDiscovery,
+        ManualDiscovery
+    }
+}

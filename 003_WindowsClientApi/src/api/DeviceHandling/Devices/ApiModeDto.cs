@@ -1,0 +1,13 @@
+namespace WindowsClientApi.DeviceHandling.Devices
+{
+    public enum ApiModeDto
+    {
+        Vapix,
+        Onvif,
+        MediaUriDevice,
+        VirtualDevice,
+        VapixWop,
+        DemoDevice,
+        Unknown = -1
+    }
+}

@@ -1,0 +1,8 @@
+namespace WindowsClientApi.DeviceHandling.Devices
+{
+    public enum MaintenanceStatus
+    {
+        Inactive,
+        Active
+    }
+}

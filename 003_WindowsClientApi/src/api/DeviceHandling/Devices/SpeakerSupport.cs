@@ -1,0 +1,10 @@
+namespace WindowsClientApi.DeviceHandling.Devices
+{
+    public enum SpeakerSupportDto
+    {
+        None,
+        Simplex,
+        HalfDuplex,
+        FullDuplex
+    }
+}

@@ -1,0 +1,8 @@
+namespace WindowsClientApi.DeviceHandling.Firmware.Dtos
+{
+    public enum CheckForUpdatesIntervalDto
+    {
+        Never,
+        ClientStartup
+    }
+}

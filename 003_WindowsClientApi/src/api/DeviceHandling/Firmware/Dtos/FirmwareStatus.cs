@@ -1,0 +1,10 @@
+namespace WindowsClientApi.DeviceHandling.Firmware.Dtos
+{
+    public enum FirmwareStatusDto
+    {
+        Downloadable,
+        Downloading,
+        Available,
+        Importable
+    }
+}

@@ -1,0 +1,9 @@
+namespace WindowsClientApi.DeviceHandling.IO
+{
+    public enum IOPortType
+    {
+        Unknown,
+        Input,
+        Output
+    }
+}

@@ -1,0 +1,10 @@
+namespace WindowsClientApi.DeviceHandling.IO
+{
+    public enum IOState
+    {
+        Unknown,
+        Active,
+        Inactive,
+        Changing
+    }
+}

@@ -1,0 +1,8 @@
+namespace WindowsClientApi.DeviceHandling.SetConfigurationAdvanced
+{
+    public enum HttpRequestMethodDto
+    {
+        Post,
+        Get
+    }
+}

@@ -1,0 +1,9 @@
+namespace WindowsClientApi.DeviceHandling.UpgradeFirmware
+{
+    public enum FirmwareSource
+    {
+        Internet,
+        Local,
+        Server         
+    }
+}

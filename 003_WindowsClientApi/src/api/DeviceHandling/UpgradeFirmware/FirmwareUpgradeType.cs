@@ -1,0 +1,8 @@
+namespace WindowsClientApi.DeviceHandling.UpgradeFirmware
+{
+    public enum FirmwareUpgradeTypeDto
+    {
+        Standard,
+        FactoryDefault
+    }
+}

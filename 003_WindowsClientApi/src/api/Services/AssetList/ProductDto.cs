@@ -1,0 +1,9 @@
+namespace WindowsClientApi.Services.AssetList
+{
+    public enum ProductDto
+    {
+        Server,
+        Device,
+        Client
+    }
+}

@@ -1,0 +1,9 @@
+namespace WindowsClientApi.Services.AssetList
+{
+    public enum StatusDto
+    {
+        Disconnected,
+        Connected,
+        NoPermission
+    }
+}

@@ -1,0 +1,8 @@
+namespace WindowsClientApi.Services.AudioManager.Dtos
+{
+    public enum AudioManagerTargetType
+    {
+        Device,
+        Zone
+    }
+}

@@ -1,0 +1,14 @@
+namespace WindowsClientApi.Services.Certificates
+{
+    public enum ImportCertificateStatusDto
+    {
+        Ok,
+        FailedUnknownReason,
+        FailedToAddToStore,
+        FailedToValidateCertificateChain,
+        FailedValidation,
+        FailedToAddToDatabase,
+        FailedToAddIdRegistry,
+        FailedToAddToFile
+    }
+}

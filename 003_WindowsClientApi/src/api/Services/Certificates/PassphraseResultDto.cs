@@ -1,0 +1,11 @@
+namespace WindowsClientApi.Services.Certificates
+{
+    public enum PassphraseResultDto
+    {
+        Saved,
+        AlreadyExists,
+        MissingCertificateAuthority,
+        CertificateAuthorityValidationError,
+        UnknownError
+    }
+}

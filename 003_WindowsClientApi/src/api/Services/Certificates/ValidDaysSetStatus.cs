@@ -1,0 +1,8 @@
+namespace WindowsClientApi.Services.Certificates
+{
+    public enum ValidDaysSetStatus
+    {
+        Failed,
+        Ok
+    }
+}

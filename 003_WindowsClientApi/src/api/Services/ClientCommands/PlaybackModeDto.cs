@@ -1,0 +1,9 @@
+namespace WindowsClientApi.Services.ClientCommands
+{
+    public enum PlaybackModeDto
+    {
+        Live,
+        Paused,
+        Playing
+    }
+}

@@ -1,0 +1,11 @@
+namespace WindowsClientApi.Services.Cloud.Onboarding.Dtos
+{
+    public enum ToggleStatusDto
+    {
+        Off,
+        On,
+        Transition,
+        EnableFailed,
+        DisableFailed
+    }
+}

@@ -1,0 +1,9 @@
+namespace WindowsClientApi.Services.ComponentActions.Dtos
+{
+    public enum ComponentActionGroupStatus
+    {
+        Beta,
+        Preview,
+        Release
+    }
+}

@@ -1,0 +1,8 @@
+namespace WindowsClientApi.Services.ComponentTriggers.Dtos
+{
+    public enum ComponentTriggerParamType
+    {
+        Range,
+        Enumeration
+    }
+}

@@ -1,0 +1,10 @@
+namespace WindowsClientApi.Services.Components
+{
+    public enum CertificateValidityResponseDto
+    {
+        Valid,
+        NotSignedByAxis,
+        NotValid,
+        Ignored,
+    }
+}

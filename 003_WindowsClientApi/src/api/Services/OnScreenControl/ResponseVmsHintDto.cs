@@ -1,0 +1,9 @@
+namespace WindowsClientApi.Services.OnScreenControl
+{
+    public enum ResponseVmsHintDto
+    {
+        Display,
+        Store,
+        Unknown
+    }
+}

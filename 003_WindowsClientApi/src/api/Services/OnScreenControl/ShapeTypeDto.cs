@@ -1,0 +1,10 @@
+namespace WindowsClientApi.Services.OnScreenControl
+{
+    public enum ShapeTypeDto
+    {
+        Coordinate,
+        Line,
+        Box,
+        Polygon,
+    }
+}

@@ -1,0 +1,8 @@
+namespace WindowsClientApi.Services.OnScreenControl
+{
+    public enum UnitTypeDto
+    {
+        Integer,
+        Fraction,
+    }
+}

@@ -1,0 +1,10 @@
+namespace WindowsClientApi.Services.OnScreenControl
+{
+    public enum UserTypeDto
+    {
+        Admin,
+        Operator,
+        Event,
+        Ptz,
+    }
+}

@@ -1,0 +1,9 @@
+namespace WindowsClientApi.Services.RuleHandling.Actions
+{
+    public enum HttpAuthenticationMethodDto
+    {
+        DigestAuthentication,
+        DigestWithBasicAsFallback,
+        ForceBasicAuthentication
+    }
+}

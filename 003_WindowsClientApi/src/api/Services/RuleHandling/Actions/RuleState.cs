@@ -1,0 +1,8 @@
+namespace WindowsClientApi.Services.RuleHandling.Actions
+{
+    public enum RuleState
+    {
+        Enabled,
+        Disabled
+    }
+}

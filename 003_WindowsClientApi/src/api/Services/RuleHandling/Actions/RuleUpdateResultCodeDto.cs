@@ -1,0 +1,10 @@
+namespace WindowsClientApi.Services.RuleHandling.Actions
+{
+    public enum RuleUpdateResultCodeDto
+    {
+        Success,
+        MaxVirtualInputsReached,
+        MaxRecordingGroupsReached,
+        UnknownError
+    }
+}

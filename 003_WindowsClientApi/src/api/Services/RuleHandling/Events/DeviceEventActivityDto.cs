@@ -1,0 +1,10 @@
+namespace WindowsClientApi.Services.RuleHandling.Events
+{
+    public enum DeviceEventActivityDto
+    {
+        Error,
+        StateActive,
+        StateInactive,
+        StartedReceiving
+    }
+}

@@ -1,0 +1,9 @@
+namespace WindowsClientApi.Services.RuleHandling.Events
+{
+    public enum EventItemTypeDto
+    {
+        Integer,
+        String,
+        Boolean
+    }
+}

@@ -1,0 +1,13 @@
+namespace WindowsClientApi.Services.RuleHandling
+{
+    public enum RuleType
+    {
+        Customizable,
+        PredefinedManualRecording,
+        PredefinedContinuousRecording,
+        PredefinedMotionRecording,
+        PredefinedExternalRecording,
+        FailoverRecording,
+        PredefinedObjectDetectionRecording,
+    }
+}

@@ -1,0 +1,11 @@
+namespace WindowsClientApi.Services.RuleHandling
+{
+    public enum StatusCodeType
+    {
+        Success,
+        ProtocolError,
+        ConnectionFailure,
+        AuthenticationError,
+        UnknownError
+    }
+}

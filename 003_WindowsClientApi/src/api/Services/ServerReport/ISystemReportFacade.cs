@@ -1,0 +1,9 @@
+namespace WindowsClientApi.Services.ServerReport
+{
+    [Facade]
+    public interface ISystemReportFacade
+    {
+        Task CreateSystemReportJobAsync(ServerIdDto serverId, Guid clientTaskId, bool includeDatabase,
+            CancellationToken ct);
+    }
+}

@@ -1,0 +1,12 @@
+namespace WindowsClientApi.Services.StorageManagement
+{
+    public enum DiskStatus
+    {
+        Ok,
+        Unavailable,
+        NoPermissions,
+        InsufficientCapacity,
+        InsufficientFreeSpace,
+        Maintenance
+    }
+}

@@ -1,0 +1,10 @@
+namespace WindowsClientApi.Services.StorageManagement
+{
+    public enum RaidStatus
+    {
+        Active,
+        Degraded,
+        Syncing,
+        Failure
+    }
+}

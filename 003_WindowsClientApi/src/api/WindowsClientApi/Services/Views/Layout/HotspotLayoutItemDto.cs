@@ -1,0 +1,24 @@
+using WindowsClientApi.Common;
+using WindowsClientApi.Streaming.MediaStreaming;
+
+namespace WindowsClientApi.Services.Views.Layout;
+
+[Dto]
+public class HotspotLayoutItemDto : LayoutItemDto
+{
+    public HotspotLayoutItemDto()
+    {
+    }
+
+    public HotspotLayoutItemDto(Guid viewServerId, int? viewId, int index, QualityLevel qualityLevel, ViewType viewType) : this(null, null, viewServerId, viewId, index, qualityLevel, viewType)
+    {
+    }
+
+    public HotspotLayoutItemDto(int? id, int? version, Guid viewServerId, int? viewId, int index, QualityLevel qualityLevel, ViewType viewType) : base(id, version, viewServerId, viewId, index, qualityLevel, viewType)
+    {
+    }
+
+    public HotspotLayoutItemDto(Guid serverId, int? id, int? version, Guid viewServerId, int? viewId, int index, QualityLevel qualityLevel, ViewType viewType) : base(serverId, id, version, viewServerId, viewId, index, qualityLevel, viewType)
+    {
+    }
+}

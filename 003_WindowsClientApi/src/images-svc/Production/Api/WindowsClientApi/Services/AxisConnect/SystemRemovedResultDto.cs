@@ -1,0 +1,47 @@
+using System.Runtime.Serialization;
+
+namespace WindowsClientApi.Services.AxisConnect
+{
+    [DataContract]
+    public class SystemRemovedResultDto
+    {
+        public SystemRemovedResultDto(
+            bool succeededToGetDevices,
+            int devicesBeforeRemoval,
+            int devicesRemoved,
+            bool vmsRemoved,
+            bool communicationAgentRemoved,
+            bool folderRemoved,
+            bool systemRemoved)
+        {
+            this.SucceededToGetDevices = succeededToGetDevices;
+            this.DevicesBeforeRemoval = devicesBeforeRemoval;
+            this.DevicesRemoved = devicesRemoved;
+            this.VmsRemoved = vmsRemoved;
+            this.CommunicationAgentRemoved = communicationAgentRemoved;
+            this.FolderRemoved = folderRemoved;
+            this.SystemRemoved = systemRemoved;
+        }
+
+        [DataMember]
+        public bool SucceededToGetDevices { get; }
+
+        [DataMember]
+        public int DevicesBeforeRemoval { get; }
+
+        [DataMember]
+        public int DevicesRemoved { get; }
+
+        [DataMember]
+        public bool VmsRemoved { get; }
+
+        [DataMember]
+        public bool CommunicationAgentRemoved { get; }
+
+        [DataMember]
+        public bool FolderRemoved { get; }
+
+        [DataMember]
+        public bool SystemRemoved { get; }
+    }
+}

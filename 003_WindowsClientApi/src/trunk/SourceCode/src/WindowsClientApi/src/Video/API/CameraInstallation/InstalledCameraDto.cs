@@ -1,0 +1,24 @@
+using System;
+using System.Runtime.Serialization;
+
+using WindowsClientApi.Common;
+
+namespace WindowsClientApi.Video.CameraInstallation
+{
+    [DataContract]
+    public class InstalledCameraDto : Dto
+    {
+        public InstalledCameraDto(Guid serverId, int cameraId, string cameraName)
+            : base(serverId)
+        {
+            CameraId = cameraId;
+            CameraName = cameraName;
+        }
+
+        [DataMember]
+        public int CameraId { get; }
+
+        [DataMember]
+        public string CameraName { get; }
+    }
+}
