@@ -930,9 +930,7 @@ namespace WindowsClientApi.Common.UserHandling
 
     using System.Text.Json.Serialization;
 
-    using WindowsClientApi.Common.Deployment;
 
-    using WindowsClientApi.Common.Settings.UserConfig;
 
     using WindowsClientApi.Common.UserSearch;
 

@@ -3,6 +3,7 @@ using System.Runtime.CompilerServices;
 using System.ServiceModel;
 using Axis.Core.Text;
 using WindowsClientApi.Common.Versions;
+using WindowsClientApi.Admin;
 namespace WindowsClientApi.ServiceControl
 {
     // installed plugin has faulted

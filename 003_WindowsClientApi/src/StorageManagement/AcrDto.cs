@@ -9,7 +9,7 @@ namespace WindowsClientApi.Services.StorageManagement
     {
         #region Constructors
 
-        public AcrDto(StorageEntityDto storageEntity, Common.EntityIdDto deviceId, DiskStatus status, ulong totalCapacity, ulong freeCapacity)
+        public AcrDto(StorageRecordDto storageEntity, Common.EntityIdDto deviceId, DiskStatus status, ulong totalCapacity, ulong freeCapacity)
             : base(storageEntity, status)
         {
             DeviceId = deviceId;

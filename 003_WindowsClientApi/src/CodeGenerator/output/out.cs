@@ -8,6 +8,7 @@ using Axis.Core;
 using WindowsClientApi.Common;
 using WindowsClientApi.Services.Views.ViewFrame;
 using WindowsClientApi.Streaming.MediaStreaming;
+using WindowsClientApi.VideoSourceHandling.ImageConfiguration;
 namespace WindowsClientApi.Video.Metadata
 {
     [DataContract]

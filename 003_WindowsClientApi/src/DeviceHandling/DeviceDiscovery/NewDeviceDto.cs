@@ -74,7 +74,7 @@ public class NewDeviceDto : Dto
     [JsonInclude] public string Manufacturer { get; set; }
     [JsonInclude] public bool? IsPasswordProtected { get; set; }
     [JsonInclude] public int MaxPasswordLength { get; set; }
-    [JsonInclude] public PasswordPolicies PasswordPolicies { get; set; }
+    [JsonInclude] public PasswordPolicies? PasswordPolicies { get; set; }
     [JsonInclude] public ErrorStatusDto ErrorStatusDto { get; set; }
     [JsonInclude] public string VideoViewToken { get; set; }
     [JsonInclude] public string VideoViewName { get; set; }

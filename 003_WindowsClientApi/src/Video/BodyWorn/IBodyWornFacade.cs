@@ -3,6 +3,7 @@ using System.ServiceModel;
 using System.Threading.Tasks;
 using WindowsClientApi.Common.ServerManagement;
 using WindowsClientApi.Video.Cameras;
+using WindowsClientApi.Video.Bodyworn;
 
 namespace WindowsClientApi.Video.BodyWorn
 {

@@ -3,6 +3,7 @@ using System.ServiceModel;
 using System.Threading;
 using System.Threading.Tasks;
 using WindowsClientApi.Common;
+using WindowsClientApi.VideoSourceHandling.Bodyworn;
 
 namespace WindowsClientApi.Video.BodyWorn
 {

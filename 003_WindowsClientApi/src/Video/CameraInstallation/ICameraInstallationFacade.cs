@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using WindowsClientApi.Common;
 using WindowsClientApi.Common.ServerManagement;
 using WindowsClientApi.Services.RuleHandling.Schedule;
+using WindowsClientApi.VideoSourceHandling.CameraInstallation;
 
 namespace WindowsClientApi.Video.CameraInstallation
 {

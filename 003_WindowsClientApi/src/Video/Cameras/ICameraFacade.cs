@@ -5,6 +5,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using WindowsClientApi.Common;
 using WindowsClientApi.Common.ServerManagement;
+using WindowsClientApi.VideoSourceHandling.Cameras;
 
 namespace WindowsClientApi.Video.Cameras
 {

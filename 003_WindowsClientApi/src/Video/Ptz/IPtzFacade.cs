@@ -5,6 +5,7 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.Threading;
 using System.Threading.Tasks;
+using WindowsClientApi.VideoSourceHandling.Ptz;
 
 namespace WindowsClientApi.Video.Ptz
 {

@@ -1,3 +1,5 @@
+using WindowsClientApi.DeviceHandling.Devices;
+
 namespace WindowsClientApi.DeviceHandling.UserHandling;
 
 /// <summary>

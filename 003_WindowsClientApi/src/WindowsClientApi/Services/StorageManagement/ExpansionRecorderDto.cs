@@ -6,7 +6,7 @@ namespace WindowsClientApi.Services.StorageManagement
     [DataContract]
     public class ExpansionRecorderDto : StorageDto
     {
-        public ExpansionRecorderDto(StorageEntityDto storageEntity,
+        public ExpansionRecorderDto(StorageRecordDto storageEntity,
             EntityIdDto deviceId,
             DiskStatus status,
             ulong totalCapacity,

@@ -6,7 +6,7 @@ namespace WindowsClientApi.Services.WebPageFeatures;
 [DataContract] 
 public class WebPageFeatureUpdatedEventArgs : WebPageFeaturesEventArgs
 {
-    public WebPageFeatureUpdatedEventArgs(WebPageIdDto webPageIdDto, string webPageFeatureId) : base(webPageIdDto)
+    public WebPageFeatureUpdatedEventArgs(WebPageIdDto webPageIdDto, string webPageFeatureId) : base(new[] { webPageIdDto })
     {
         WebPageFeatureId = webPageFeatureId;
     }

@@ -6,7 +6,7 @@ namespace WindowsClientApi.Services.WebPageFeatures;
 [DataContract]
 public class WebPageFeaturesSetEventArgs : WebPageFeaturesEventArgs
 {
-    public WebPageFeaturesSetEventArgs(WebPageIdDto webPageIdDto) : base(webPageIdDto)
+    public WebPageFeaturesSetEventArgs(WebPageIdDto webPageIdDto) : base(new[] { webPageIdDto })
     {
     }
     

@@ -3,7 +3,6 @@ using Axis.Core;
 using System.Threading.Tasks;
 using WindowsClientApi.Common;
 using WindowsClientApi.Common.Telemetering;
-using WindowsClientApi.Services.Units;
 
 namespace WindowsClientApi.Services.WebProxy;
 

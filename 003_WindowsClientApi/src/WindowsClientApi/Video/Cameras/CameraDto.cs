@@ -1,3 +1,6 @@
+using WindowsClientApi.VideoSourceHandling.Cameras;
+using WindowsClientApi.VideoSourceHandling.DigitalPtz;
+
 namespace WindowsClientApi.Video.Cameras
 {
     using System.Collections.Generic;

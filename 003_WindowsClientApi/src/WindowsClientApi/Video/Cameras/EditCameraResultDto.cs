@@ -1,3 +1,5 @@
+using WindowsClientApi.VideoSourceHandling.Cameras;
+
 namespace WindowsClientApi.Video.Cameras
 {
     using System.Runtime.Serialization;

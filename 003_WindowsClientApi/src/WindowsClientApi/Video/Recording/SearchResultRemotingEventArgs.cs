@@ -1,3 +1,5 @@
+using WindowsClientApi.VideoSourceHandling.Recording;
+
 namespace WindowsClientApi.Video.Recording
 {
   using System;

@@ -6,17 +6,6 @@ using WindowsClientApi.Common;
 
 namespace WindowsClientApi.VideoSourceHandling.DigitalPtz;
 
-public class DigitalPtzPresetDto
-{
-    public string Name { get; set; } = null!;
-    public int Index { get; set; }
-    public double Pan { get; set; }
-    public double Tilt { get; set; }
-    public double Zoom { get; set; }
-    public bool IsSecurityPreset { get; set; }
-    public Guid ExternalID { get; set; }
-}
-
 /// <summary>
 /// Facade to list, add and remove digital PTZ presets.
 /// Add and remove operations should not be done for security presets, instead use the embedded camera presets embedded facade.

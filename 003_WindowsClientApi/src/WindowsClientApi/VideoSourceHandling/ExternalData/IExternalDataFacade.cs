@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using WindowsClientApi.Common;
-using WindowsClientApi.Common.ErrorHandling;
 using WindowsClientApi.Common.ServerManagement;
 using WindowsClientApi.Streaming.MediaStreaming;
 using WindowsClientApi.VideoSourceHandling.ExternalData.SearchOptions.Dtos;

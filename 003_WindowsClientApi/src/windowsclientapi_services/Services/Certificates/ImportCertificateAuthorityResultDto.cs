@@ -1,3 +1,5 @@
+using WindowsClientApi.DeviceHandling.Certificates;
+
 namespace WindowsClientApi.Services.Certificates;
 
 /// <summary>

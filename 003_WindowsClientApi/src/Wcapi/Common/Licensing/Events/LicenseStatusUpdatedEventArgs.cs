@@ -1,5 +1,3 @@
-using WindowsClientApi.Common.Events;
-using WindowsClientApi.GeneratedCode.Client.WindowsClientApiService;
 
 namespace WindowsClientApi.Common.Licensing.Events {
     [System.Runtime.Serialization.DataContract]

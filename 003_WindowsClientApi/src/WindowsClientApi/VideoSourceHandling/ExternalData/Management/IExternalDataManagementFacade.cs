@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using WindowsClientApi.Common;
-using WindowsClientApi.Common.ErrorHandling;
 using WindowsClientApi.Common.ServerManagement;
-using WindowsClientApi.VideoSourceHandling.ExternalData.Management.Dtos;
 
 namespace WindowsClientApi.VideoSourceHandling.ExternalData.Management;
 

@@ -8,6 +8,7 @@ using WindowsClientApi.Common.ServerManagement;
 using WindowsClientApi.Services.StorageManagement;
 using WindowsClientApi.Services.StorageManagement.StorageIdentification;
 using WindowsClientApi.Video.Cameras;
+using WindowsClientApi.VideoSourceHandling.Recording;
 
 namespace WindowsClientApi.Video.Recording
 {

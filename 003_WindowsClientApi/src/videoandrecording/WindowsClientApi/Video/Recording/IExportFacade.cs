@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using System.Threading;
 using System.Threading.Tasks;
+using WindowsClientApi.VideoSourceHandling.Recording;
 
 namespace WindowsClientApi.Video.Recording
 {

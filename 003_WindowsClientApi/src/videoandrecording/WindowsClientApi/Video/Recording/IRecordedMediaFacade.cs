@@ -4,6 +4,7 @@ using System.ServiceModel;
 using System.Threading;
 using System.Threading.Tasks;
 using WindowsClientApi.Common;
+using WindowsClientApi.VideoSourceHandling.Recording;
 
 namespace WindowsClientApi.Video.Recording
 {

@@ -1,3 +1,5 @@
+using WindowsClientApi.Common.Jobs;
+
 namespace WindowsClientApi.Services.Components.JobResultsDto;
 
 /// <summary>

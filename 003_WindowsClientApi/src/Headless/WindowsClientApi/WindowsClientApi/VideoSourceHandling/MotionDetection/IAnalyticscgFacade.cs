@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Threading;
 using System.Threading.Tasks;
 using WindowsClientApi.Common;
-using WindowsClientApi.Services.ConfigurationService.Cameras;
 using WindowsClientApi.VideoSourceHandling.Cameras;
 
 namespace WindowsClientApi.VideoSourceHandling.MotionDetection;

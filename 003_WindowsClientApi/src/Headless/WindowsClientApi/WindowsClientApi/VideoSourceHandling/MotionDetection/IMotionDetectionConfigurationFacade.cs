@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Threading;
 using System.Threading.Tasks;
 using WindowsClientApi.Common;
-using WindowsClientApi.Services.ConfigurationService.Cameras;
 using WindowsClientApi.VideoSourceHandling.Cameras;
 
 namespace WindowsClientApi.VideoSourceHandling.MotionDetection;

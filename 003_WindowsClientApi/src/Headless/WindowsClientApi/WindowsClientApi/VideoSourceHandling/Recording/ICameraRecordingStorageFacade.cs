@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using Axis.Core;
 using WindowsClientApi.Common;
 using WindowsClientApi.Common.ServerManagement;
-using WindowsClientApi.Services.ConfigurationService.Cameras;
 using WindowsClientApi.Services.StorageManagement;
 using WindowsClientApi.Services.StorageManagement.StorageIdentification;
 using WindowsClientApi.VideoSourceHandling.Cameras;

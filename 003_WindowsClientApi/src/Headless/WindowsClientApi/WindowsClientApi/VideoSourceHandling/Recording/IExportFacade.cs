@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using WindowsClientApi.Common;
 using WindowsClientApi.Common.ServerManagement;
 using WindowsClientApi.VideoSourceHandling.Cameras;
-using WindowsClientApi.VideoSourceHandling.Connections;
 
 namespace WindowsClientApi.VideoSourceHandling.Recording;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using WindowsClientApi.Common;
-using WindowsClientApi.Services.ConfigurationService.Cameras;
 
 namespace WindowsClientApi.VideoSourceHandling.TimeOverlay;
 

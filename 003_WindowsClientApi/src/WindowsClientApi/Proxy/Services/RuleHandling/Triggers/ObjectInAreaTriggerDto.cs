@@ -6,7 +6,7 @@ namespace WindowsClientApi.Services.RuleHandling.Triggers
     [DataContract]
     public class ObjectInAreaTriggerDto : TriggerDto
     {
-        public ObjectInAreaTriggerDto(int? id, int? version) : base(id, version, TriggerType.ObjectInArea)
+        public ObjectInAreaTriggerDto(int? id, int? version) : base(id, version, TriggerType.ObjectDetection)
         {}
 
         [DataMember]

@@ -98,7 +98,7 @@ namespace WindowsClientApi.Common.LongRunning
 
         public bool IsRunning
         {
-            get { return this.Status == JobStatusDto.StartPending || this.Status == JobStatusDto.Started || this.Status == JobStatusDto.Progress; }
+            get { return this.Status == JobStatusDto.StartPending || this.Status == JobStatusDto.Start || this.Status == JobStatusDto.Progress; }
         }
 
         public bool IsFinished

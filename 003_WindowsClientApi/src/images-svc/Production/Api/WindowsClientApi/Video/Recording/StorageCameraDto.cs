@@ -9,9 +9,9 @@ namespace WindowsClientApi.Video.Recording
     {
         public StorageCameraDto() : base() { }
 
-        public StorageCameraDto(int id) : base(id) { }
+        public StorageCameraDto(int id) : base(id, null) { }
 
-        public StorageCameraDto(int id, string name, int deviceId, MaintenanceStatus maintenanceStatus) : base(id)
+        public StorageCameraDto(int id, string name, int deviceId, MaintenanceStatus maintenanceStatus) : base(id, null)
         {
             this.Name = name;
             this.DeviceId = deviceId;

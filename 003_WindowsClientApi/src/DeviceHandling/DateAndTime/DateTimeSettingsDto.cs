@@ -1,0 +1,8 @@
+using WindowsClientApi.Common;
+
+namespace WindowsClientApi.DeviceHandling.DateAndTime;
+
+[Dto]
+public class DateTimeSettingsDto : Dto
+{
+}

@@ -1,0 +1,8 @@
+using WindowsClientApi.Common;
+
+namespace WindowsClientApi.DeviceHandling.DeviceConfiguration;
+
+[Dto]
+public class GetDeviceConfigurationResultDto : Dto
+{
+}

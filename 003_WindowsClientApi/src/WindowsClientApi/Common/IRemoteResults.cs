@@ -1,0 +1,5 @@
+namespace WindowsClientApi.Common;
+
+public interface IRemoteResults<T> : IRemotePartialResult<T>
+{
+}

@@ -1,0 +1,8 @@
+using WindowsClientApi.Common;
+
+namespace WindowsClientApi.DeviceHandling.DeviceCredentials;
+
+[Dto]
+public class VerifiedDeviceDto : Dto
+{
+}

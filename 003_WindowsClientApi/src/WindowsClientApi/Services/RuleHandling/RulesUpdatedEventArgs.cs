@@ -1,0 +1,9 @@
+namespace WindowsClientApi.Services.RuleHandling
+{
+    using WindowsClientApi.Common;
+
+    [Dto]
+    public class RulesUpdatedEventArgs : ServerEventArgs
+    {
+    }
+}

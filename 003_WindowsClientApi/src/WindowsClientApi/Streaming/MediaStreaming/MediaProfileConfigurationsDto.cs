@@ -1,0 +1,8 @@
+using WindowsClientApi.Common;
+
+namespace WindowsClientApi.Streaming.MediaStreaming;
+
+[Dto]
+public class MediaProfileConfigurationsDto : Dto
+{
+}
