@@ -8,7 +8,7 @@ using Axis.Core.Contracts;
 using Axis.Core.Logging;
 using Axis.FrameDecoding.DirectXMediaObject;
 using Axis.MediaStreaming;
-using CA.Core.Text;
+using AcsCore.MediaStreaming;
 using IMediaObject = Axis.FrameDecoding.DirectXMediaObject.IMediaObject;
 
 namespace AcsCore.FrameEncoding
@@ -19,6 +19,11 @@ namespace AcsCore.FrameEncoding
         private readonly IMediaObject axisVideoEncoder;
         private bool isDisposed;
         private MediaBuffer outputBuffer;
+
+        public FrameEncoder(AmMediaType inputMediaType, Guid outputMediaSubtype)
+        {
+            throw new NotImplementedException();
+        }
 
         public IMediaBuffer Encode(MediaFrame mediaFrame, IMediaBuffer inputBuffer)
         {
@@ -64,7 +69,7 @@ namespace AcsCore.FrameEncoding
                 axisVideoEncoder.GetOutputSizeInfo(0, out var minimumSize, out _),
                 "Failed to allocate output buffer");
 
-            log.Debug($"Minimum output buffer size: {DataSizeToString.GetByteSizeText(minimumSize)}");
+            log.Debug($"Minimum output buffer size: {DataSize.GetByteSizeText(minimumSize)}");
             outputBuffer = new MediaBuffer(minimumSize);
         }
 

@@ -10,7 +10,7 @@ using Axis.Core.Logging;
 using Axis.FrameDecoding;
 using Axis.FrameDecoding.DirectXMediaObject;
 using Axis.MediaStreaming;
-using CA.Core.Text;
+using AcsCore.MediaStreaming;
 using IMediaObject = Axis.FrameDecoding.DirectXMediaObject.IMediaObject;
 using Resolution = Axis.MediaStreaming.Resolution;
 
@@ -135,7 +135,7 @@ namespace AcsCore.FrameProcessing
                 axisImageProcessor.GetOutputSizeInfo(0, out var minimumSize, out _),
                 "Failed to allocate output buffer");
 
-            log.Debug($"Minimum output buffer size: {DataSizeToString.GetByteSizeText(minimumSize)}");
+            log.Debug($"Minimum output buffer size: {DataSize.GetByteSizeText(minimumSize)}");
             outputBuffer = new MediaBuffer(minimumSize);
         }
 

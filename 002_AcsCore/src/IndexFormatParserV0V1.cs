@@ -188,7 +188,7 @@ namespace AcsCore.MediaFileFormat.Index.Private.V1
                     {
                         switch (startPosition)
                         {
-                            case StartPosition.ClosestPreviousSyncPoint:
+                            case StartPosition.BeforeOrAtStartTime:
                                 GoTo(bestHeader?.PreviousFrameOffset ?? indexFrameHeader.PreviousFrameOffset);
                                 return true;
                             default:

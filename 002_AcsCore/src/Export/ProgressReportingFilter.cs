@@ -38,7 +38,7 @@ namespace AcsCore.Export
 
         public void Write(MediaFrame mediaItem)
         {
-            if (mediaItem.MajorFormat == MediaFrame.FormatMajor.VideoPayload)
+            if (mediaItem.MajorFormat == MajorFormat.Video)
             {
                 progressAction(mediaItem.StartTime);
             }

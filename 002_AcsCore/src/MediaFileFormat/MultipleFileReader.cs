@@ -5,6 +5,7 @@ using Axis.Core.Contracts;
 using Axis.Core.Logging;
 using Axis.MediaStreaming;
 using CA.Core.Extensions.System;
+using MediaExceptions = Axis.MediaStreaming.MediaExceptions;
 
 namespace AcsCore.MediaFileFormat {
     /// <summary>
@@ -13,7 +14,7 @@ namespace AcsCore.MediaFileFormat {
     public class MultipleFileReader :
         IMediaFrameReader,
         IMediaFrameReadFilter {
-        private readonly ILog log = Log.Create(new());
+        private readonly ILog log = Log.Create();
 
         private readonly object syncRoot = new();
 

@@ -5,7 +5,7 @@ namespace AcsCore.MediaStreaming
 {
     internal static class FrameTypeConverter
     {
-        public static FrameType GetFrameType(Boolean keyFrame)
+        public static FrameType GetFrameType(this Boolean keyFrame)
         {
             return keyFrame ? FrameType.IFrame : FrameType.PFrame;
         }

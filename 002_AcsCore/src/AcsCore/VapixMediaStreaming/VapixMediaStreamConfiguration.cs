@@ -93,9 +93,8 @@ namespace AcsCore.VapixMediaStreaming
                     VideoEncoding.Jpeg,
                     resolution: null,
                     compression: null,
-                    gopLength: null),
-                targetFrameRate: null,
-                targetBitRate: null);
+                    keyFrameInterval: null),
+                targetFrameRate: null);
 
             Profile = profile;
         }

@@ -4,6 +4,7 @@ using Axis.MediaStreaming;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using MediaExceptions = Axis.MediaStreaming.MediaExceptions;
 
 namespace AcsCore.MediaStreaming
 {

@@ -5,6 +5,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using MediaExceptions = Axis.MediaStreaming.MediaExceptions;
 
 namespace AcsCore.MediaStreaming
 {
@@ -108,7 +109,7 @@ namespace AcsCore.MediaStreaming
             if (aborted)
                 return null!;
 
-            if (disconnected && frameQueue.IsEmpty())
+            if (disconnected && frameQueue.IsEmpty)
             {
                 Log.Debug("Tried to read new frame from disconnected splitter output");
                 return null;

@@ -2,7 +2,7 @@ using System;
 using Axis.Core.Contracts;
 using Axis.Core.Logging;
 using Axis.MediaStreaming.MediaExceptions;
-using CA.Core.Text;
+using AcsCore.MediaStreaming;
 
 namespace AcsCore.MediaFileFormat
 {
@@ -47,7 +47,7 @@ namespace AcsCore.MediaFileFormat
 
       set
       {
-        log.Debug($"Set video data rate limit: {DataSizeToString.GetByteSizeText(value)}/s");
+        log.Debug($"Set video data rate limit: {DataSize.GetByteSizeText(value)}/s");
         limit = value;
       }
     }
