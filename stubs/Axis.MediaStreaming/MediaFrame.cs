@@ -4,6 +4,8 @@
 // or true for buffered pre-roll frames (PreRollBuffer), and PreRoll is the property read back. It keeps the name
 // isEndOfData because the two callers that name it (MediaFileFormatHandler, MetadataFileFormatHandler) write
 // `isEndOfData: false`, which reads the same under either meaning; end of stream is its own major format.
+// Two frames are equal when they carry the same content (major format, frame type and data): the callers compare
+// media-type frames this way ("media type ... has different content than ...").
 namespace Axis.MediaStreaming;
 
 public class MediaFrame : IEquatable<MediaFrame>
@@ -61,14 +63,12 @@ public class MediaFrame : IEquatable<MediaFrame>
         return other is not null
             && MajorFormat == other.MajorFormat
             && FrameType == other.FrameType
-            && PreRoll == other.PreRoll
-            && StartTime == other.StartTime
             && Data.ToByteArraySpan().ContentEquals(other.Data.ToByteArraySpan());
     }
 
     public override bool Equals(object? obj) => Equals(obj as MediaFrame);
 
-    public override int GetHashCode() => HashCode.Combine(MajorFormat, FrameType, StartTime, Data.Length);
+    public override int GetHashCode() => HashCode.Combine(MajorFormat, FrameType, Data.Length);
 
     public override string ToString() => $"{MajorFormat} {FrameType} {StartTime:O} ({Data.Length} bytes)";
 }

@@ -82,24 +82,6 @@ namespace Axis.MediaStreaming
 
         public FilterInfo GetFilterInfo() => throw new NotImplementedException();
     }
-
-    /// <summary>Converts audio frames of one DirectShow subtype to another.</summary>
-    public class MediaTypeConversionFilter : IWriteFilter<MediaFrame>
-    {
-        public MediaTypeConversionFilter(DirectShowMediaSubtype from, DirectShowMediaSubtype to)
-        {
-        }
-
-        public IWriteFilter<MediaFrame>? Output { get; set; }
-
-        public void Start() => throw new NotImplementedException();
-
-        public void Stop() => throw new NotImplementedException();
-
-        public void Write(MediaFrame mediaItem) => throw new NotImplementedException();
-
-        public FilterInfo GetFilterInfo() => throw new NotImplementedException();
-    }
 }
 
 namespace Axis.MediaStreaming.HttpMjpegClient
