@@ -43,6 +43,9 @@ public interface IMediaFrameReader
 public interface IByteReadFilter
 {
     byte[] Read();
+
+    /// <summary>Reads at most count bytes into the buffer; returns how many were read, 0 at the end of the data.</summary>
+    int Read(byte[] buffer, int offset, int count);
 }
 
 public interface IDataSpanReadFilter
@@ -61,6 +64,9 @@ public interface IBaseFilter
 /// <summary>A thread that pumps a stream through its filters between Start and Stop.</summary>
 public interface IFilterThread
 {
+    /// <summary>Raised on the thread when its stream fails (not when it is stopped); the thread has then ended.</summary>
+    event EventHandler<ErrorEventArgs>? Error;
+
     void Start();
 
     void Stop();

@@ -58,14 +58,17 @@ namespace AcsCore.VapixMediaStreaming
                     break;
             }
 
-            const string MediaUrlFormat = "{0}://{1}:{2}/axis-cgi/mjpg/video.cgi?{3}";
-            return new Uri(string.Format(
+            // The Address field of the camera is IP_address:port or domain_name:port; the media port replaces its port.
+            const string MediaUrlFormat = "{0}://{1}/axis-cgi/mjpg/video.cgi?{2}";
+            return new UriBuilder(string.Format(
                 CultureInfo.InvariantCulture,
                 MediaUrlFormat,
                 (camera.Schema == SchemaMode.Http) ? "http" : "https",
                 camera.Address,
-                camera.Schema == SchemaMode.Http ? camera.HttpPort : camera.HttpsPort,
-                queryParts));
+                queryParts))
+            {
+                Port = camera.Schema == SchemaMode.Http ? camera.HttpPort : camera.HttpsPort,
+            }.Uri;
         }
 
         private static void SetFpsRequestText(UrlQueryParts queryParts, AxisCamera camera, double? targetFrameRate)
