@@ -280,7 +280,7 @@ namespace Axis.MediaStreaming.HttpMjpegClient
 
     /// <summary>
     /// Turns each JPEG picture into a video sync-point frame, after a media-type frame for MJPEG with the resolution
-    /// read from the picture (again whenever the resolution changes). Frames are timed in UTC by a monotonic clock that
+    /// read from the first picture. Frames are timed in UTC by a monotonic clock that
     /// is set again from this machine's clock when the two differ by more than the clock-drift tolerance.
     /// </summary>
     public class JpegFrameParser : IWriteFilter<ByteArraySpan>
@@ -289,7 +289,7 @@ namespace Axis.MediaStreaming.HttpMjpegClient
         private readonly TimeSpan clockDriftTolerance;
         private readonly Stopwatch clock = new();
         private DateTime clockStart;
-        private Resolution? resolution;
+        private bool mediaTypeWritten;
 
         /// <param name="keepConnectionTimeout">Accepted as the caller passes it; the connector applies it.</param>
         /// <param name="clockDriftTolerance">How far frame times may drift from this machine's clock.</param>
@@ -302,7 +302,7 @@ namespace Axis.MediaStreaming.HttpMjpegClient
 
         public void Start()
         {
-            resolution = null;
+            mediaTypeWritten = false;
             clock.Reset();
             Output!.Start();
         }
@@ -313,14 +313,19 @@ namespace Axis.MediaStreaming.HttpMjpegClient
         {
             byte[] picture = [];
             mediaItem.WriteTo((data, index, length) => picture = data.AsSpan((int)index, (int)length).ToArray());
-            var pictureResolution = ReadResolution(picture);
-            if (resolution == null || resolution.Width != pictureResolution.Width || resolution.Height != pictureResolution.Height)
+            if (picture is not [0xFF, 0xD8, ..])
             {
-                resolution = pictureResolution;
+                throw new ParseMediaException($"A part of {picture.Length} bytes is not a JPEG picture.");
+            }
+
+            if (!mediaTypeWritten)
+            {
+                var resolution = ReadResolution(picture);
                 var divisor = (int)System.Numerics.BigInteger.GreatestCommonDivisor(resolution.Width, resolution.Height);
                 var aspectRatio = new AspectRatio(resolution.Width / divisor, resolution.Height / divisor);
                 Output!.Write(mediaTypeService.CreateMediaTypeFrame(
                     mediaTypeService.CreateMjpegVideoTypeWithPictureAspectRatio(resolution, aspectRatio, null)));
+                mediaTypeWritten = true;
             }
 
             Output!.Write(new MediaFrame(MajorFormat.Video, FrameType.SyncPoint, false, GetTime(), picture));
@@ -343,11 +348,6 @@ namespace Axis.MediaStreaming.HttpMjpegClient
         /// <summary>Reads the size from the picture's start-of-frame segment.</summary>
         private static Resolution ReadResolution(byte[] jpeg)
         {
-            if (jpeg.Length < 4 || jpeg[0] != 0xFF || jpeg[1] != 0xD8)
-            {
-                throw new ParseMediaException($"A part of {jpeg.Length} bytes is not a JPEG picture.");
-            }
-
             for (var i = 2; i + 9 < jpeg.Length && jpeg[i] == 0xFF; i += 2 + (jpeg[i + 2] << 8 | jpeg[i + 3]))
             {
                 var marker = jpeg[i + 1];
