@@ -15,8 +15,11 @@ internal static class TestMedia
 
     public static IAxisMediaTypeService MediaTypes { get; } = new AxisMediaTypeService();
 
+    /// <summary>The container, built as the program builds it; it gives AcsCore's internal classes.</summary>
+    public static IResolver Container { get; } = CreateContainer();
+
     /// <summary>The file-format handler, resolved as the program resolves it.</summary>
-    public static IMediaFileFormatHandler Handler { get; } = CreateHandler();
+    public static IMediaFileFormatHandler Handler { get; } = Container.Resolve<IMediaFileFormatHandler>();
 
     public static MediaFrame H264MediaTypeFrame() =>
         MediaTypes.CreateMediaTypeFrame(MediaTypes.CreateH264VideoType([new DataSpan(Sps), new DataSpan(Pps)], 10, DirectShowMediaSubtype.H264, new AspectRatio(4, 3)));
@@ -46,11 +49,11 @@ internal static class TestMedia
         }
     }
 
-    private static IMediaFileFormatHandler CreateHandler()
+    private static IResolver CreateContainer()
     {
         var containerBuilder = new ContainerBuilder();
         containerBuilder.RegisterAllTypesInAssemblyOf<IAxisMediaTypeService>();
         containerBuilder.RegisterAllTypesInAssemblyOf<IMediaFileFormatHandler>();
-        return containerBuilder.Build().Resolve<IMediaFileFormatHandler>();
+        return containerBuilder.Build();
     }
 }

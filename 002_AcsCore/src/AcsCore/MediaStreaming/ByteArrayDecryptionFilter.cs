@@ -91,6 +91,10 @@ namespace AcsCore.MediaStreaming
         private int ReadWhenEmptyDataArray(byte[] buffer, int offset, int count)
         {
             var intBytes = this.input!.Read(IntSize);
+            if (intBytes.Length == 0)
+            {
+                return 0;
+            }
 
             var size = BitConverter.ToUInt32(intBytes.ToByteArray(), 0);
             var encryptedDataSpan = this.input.Read(size);

@@ -66,7 +66,7 @@ namespace AcsCore.MediaStreaming
             {
                 var axisMediaTypes = this.axisMediaTypeService.GetMediaTypes(mediaItem);
 
-                if (!this.acceptedFormats.All(x => axisMediaTypes.Any(m => m.MajorFormat == x)))
+                if (!this.acceptedFormats.Where(x => x != MajorFormat.MediaType).All(x => axisMediaTypes.Any(m => m.MajorFormat == x)))
                 {
                     throw new GeneralMediaException("This stream should have " + string.Join(", ", this.acceptedFormats) + ".");
                 }

@@ -39,6 +39,10 @@ namespace AcsCore.MediaStreaming
         {
             log.Debug($"Start splitter");
             isVideoReceived = false;
+            lock (syncObject)
+            {
+                initializationFrames.Clear();
+            }
             started = true;
         }
 
