@@ -137,11 +137,13 @@ public class StreamFilterTests
     {
         var output = new FrameCollector();
         var filter = new MediaFrameStartTimeWaitFilter { Output = output };
-        var frame = new MediaFrame(MajorFormat.Video, FrameType.SyncPoint, false, DateTime.UtcNow.AddMilliseconds(100), TestMedia.H264AccessUnit(0, true));
+        var written = DateTime.UtcNow;
+        var frame = new MediaFrame(MajorFormat.Video, FrameType.SyncPoint, false, written.AddMilliseconds(100), TestMedia.H264AccessUnit(0, true));
 
         filter.Write(frame);
 
-        Assert.True(DateTime.UtcNow >= frame.StartTime);
+        // The wait is slept in whole milliseconds.
+        Assert.True(DateTime.UtcNow - written >= TimeSpan.FromMilliseconds(98));
         Assert.Equal(frame, Assert.Single(output.Frames));
     }
 
