@@ -22,7 +22,22 @@ namespace AcsCore.FrameEncoding
 
         public FrameEncoder(AmMediaType inputMediaType, Guid outputMediaSubtype)
         {
-            throw new NotImplementedException();
+            Parameter.RequiresNotNull(inputMediaType);
+
+            axisVideoEncoder = new VideoEncoder();
+
+            Utility.ThrowExceptionForHResult(
+                axisVideoEncoder.SetInputType(0, inputMediaType, Flags.DmoSetTypes.DmoNone),
+                "Failed to set encoder input type");
+
+            using (var outputMt = axisVideoEncoder.GetMatchingOutputMediaType(outputMediaSubtype))
+            {
+                Utility.ThrowExceptionForHResult(
+                    axisVideoEncoder.SetOutputType(0, outputMt, Flags.DmoSetTypes.DmoNone),
+                    "Failed to set encoder output type");
+            }
+
+            InitializeOutputBuffer();
         }
 
         public IMediaBuffer Encode(MediaFrame mediaFrame, IMediaBuffer inputBuffer)
@@ -88,7 +103,7 @@ namespace AcsCore.FrameEncoding
                 axisVideoEncoder.FreeStreamingResources(),
                 "Failed to free streaming resources");
 
-            Marshal.ReleaseComObject(axisVideoEncoder);
+            if (Marshal.IsComObject(axisVideoEncoder)) Marshal.ReleaseComObject(axisVideoEncoder);
         }
 
         private void ThrowIfDisposed()

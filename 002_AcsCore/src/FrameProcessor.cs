@@ -150,7 +150,7 @@ namespace AcsCore.FrameProcessing
 
         private void DisposeUnmanagedResources()
         {
-            Marshal.ReleaseComObject(axisImageProcessor);
+            if (Marshal.IsComObject(axisImageProcessor)) Marshal.ReleaseComObject(axisImageProcessor);
         }
 
         private void ThrowIfDisposed()
