@@ -1,6 +1,10 @@
 // Stand-in for Axis.MediaStreaming's enums (the maker's media library, not available). Every spelling the callers
 // use is declared; where two spellings name one thing, the second is an alias of the first. The numbers are this
 // stand-in's own: recordings of the maker's products are not expected to load.
+// MajorFormat.EventFrame is read only by MetadataFileWriter, where it opens a metadata file. MetadataSplitter hands that
+// writer the same stream frames it hands MultipleFileWriter, which opens its files on the media-type frame that starts
+// every stream and closes them on EndOfStream: so EventFrame is the media-type frame (AsfWriter's Event, which it
+// skips, is a frame of its own), and EndOfStreamFrame, which closes the metadata file, is EndOfStream.
 namespace Axis.MediaStreaming;
 
 public enum MajorFormat
@@ -10,6 +14,7 @@ public enum MajorFormat
     MediaType = 1,
     Image = MediaType,
     Header = MediaType,
+    EventFrame = MediaType,
     Video = 2,
     VIDEO = Video,
     Audio = 3,
@@ -17,7 +22,6 @@ public enum MajorFormat
     MetaData = Metadata,
     ApplicationData = 5,
     Event = 6,
-    EventFrame = Event,
     Text = 7,
     Timestamps = 8,
     Timestamp = Timestamps,
