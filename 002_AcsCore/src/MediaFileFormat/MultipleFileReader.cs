@@ -313,7 +313,7 @@ namespace AcsCore.MediaFileFormat {
                 return MediaFrame.CreateEndOfStreamFrame(EndOfStreamDescription.Normal);
             }
 
-            if (mediaFrame.MajorFormat == MajorFormat.MetaData) {
+            if (mediaFrame.MajorFormat == MajorFormat.MediaType) {
                 currentMediaType = mediaFrame;
             } else if (mediaFrame.MajorFormat == MajorFormat.EndOfStream) {
                 mediaFrame = ReadWhenEndOfStream();
@@ -377,7 +377,7 @@ namespace AcsCore.MediaFileFormat {
                 CloseFileReaders();
                 state = State.Stopped;
                 currentStartTime = DateTime.MinValue;
-                currentStopTime = DateTime.MinValue;
+                currentStopTime = DateTime.MaxValue.ToUniversalTime();
             }
         }
 

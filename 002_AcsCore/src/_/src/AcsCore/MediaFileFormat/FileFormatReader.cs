@@ -54,6 +54,8 @@ namespace AcsCore.MediaFileFormat
         private readonly IndexNavigator indexNavigator;
         private readonly IAxisMediaTypeService axisMediaTypeService;
         private readonly IMediaFileFormatHandler mediaFileFormatHandler;
+        private readonly MediaFrameDataRateLimiter videoDataRateLimiter;
+        private readonly MediaFrameRateLimiter videoFrameRateLimiter;
         private readonly ILog log = Log.Create();
         private readonly object syncRoot = new object();
 
@@ -79,6 +81,8 @@ namespace AcsCore.MediaFileFormat
             this.mediaFormatReader = mediaFormatReader;
             this.axisMediaTypeService = axisMediaTypeService;
             this.mediaFileFormatHandler = mediaFileFormatHandler;
+            this.videoDataRateLimiter = videoDataRateLimiter;
+            this.videoFrameRateLimiter = videoFrameRateLimiter;
             this.indexNavigator = new IndexNavigator(indexFormatReader);
             this.state = State.Idle;
         }
@@ -187,7 +191,33 @@ namespace AcsCore.MediaFileFormat
                 frame = this.ReadMediaFrame();
             }
 
+            if (frame.MajorFormat == MajorFormat.Video && !this.IsIncludedByRateLimiters(frame))
+            {
+                frame = this.ReadMediaFrame();
+            }
+
             return frame;
+        }
+
+        // Must be called within lock. A video frame is included when both limiters would include it.
+        private bool IsIncludedByRateLimiters(MediaFrame frame)
+        {
+            var size = (int)frame.Data.Length;
+            var isIncluded = (this.videoDataRateLimiter?.ShouldInclude(frame.StartTime, frame.IsSyncPoint, size) ?? true) &&
+                (this.videoFrameRateLimiter?.ShouldInclude(frame.StartTime, frame.IsSyncPoint) ?? true);
+
+            if (isIncluded)
+            {
+                this.videoDataRateLimiter?.Include(frame.StartTime, frame.IsSyncPoint, size);
+                this.videoFrameRateLimiter?.Include(frame.StartTime, frame.IsSyncPoint);
+            }
+            else
+            {
+                this.videoDataRateLimiter?.Exclude(frame.StartTime, frame.IsSyncPoint, size);
+                this.videoFrameRateLimiter?.Exclude(frame.StartTime, frame.IsSyncPoint);
+            }
+
+            return isIncluded;
         }
 
         // Must be called within lock.
