@@ -2,7 +2,9 @@ using AcsCore.MediaFileFormat;
 using AcsCore.MediaFileFormat.Index;
 using Axis.MediaStreaming;
 using Axis.MediaStreaming.MediaExceptions;
+using Backend.Tests.RecordingConverter;
 using Xunit;
+using static Backend.Tests.RecordingConverter.ContainerReader;
 
 namespace Backend.Tests.AcsCore;
 
@@ -92,5 +94,29 @@ public class RecordingTests
 
         writer.Stop();
         writer.Dispose();
+    }
+}
+
+/// <summary>The recorded files as the program converts them.</summary>
+[Collection(ConsoleCollection.Name)]
+public class RecordedFilesConversionTests
+{
+    [Fact]
+    public void RecordingConverter_converts_every_recorded_file_with_its_video_and_audio()
+    {
+        using var folder = new RecordingFolder();
+        folder.Record(RecordingFolder.Stream(30));
+
+        var (exitCode, _) = ConsoleCollection.Run(folder.Folder);
+
+        Assert.Equal(0, exitCode);
+        Assert.Equal([0, 1], folder.Files);
+        foreach (var file in folder.Files)
+        {
+            var segment = Ebml(Ebml(File.ReadAllBytes(folder.Path(file, ".mkv")))[1].Data);
+            var blocks = segment.Where(e => e.Id == 0x1F43B675).SelectMany(c => Ebml(c.Data).Where(e => e.Id == 0xA3)).Select(b => Convert.ToHexString(b.Data[4..]));
+            var frames = folder.ReadMedia(file).Skip(1).Select(m => m.Frame.MajorFormat == MajorFormat.Video ? LengthPrefixed(m.Frame.GetData()) : m.Frame.GetData());
+            Assert.Equal(frames.Select(Convert.ToHexString), blocks);
+        }
     }
 }
