@@ -21,8 +21,20 @@ internal static class TestMedia
     /// <summary>The file-format handler, resolved as the program resolves it.</summary>
     public static IMediaFileFormatHandler Handler { get; } = Container.Resolve<IMediaFileFormatHandler>();
 
-    public static MediaFrame H264MediaTypeFrame() =>
-        MediaTypes.CreateMediaTypeFrame(MediaTypes.CreateH264VideoType([new DataSpan(Sps), new DataSpan(Pps)], 10, DirectShowMediaSubtype.H264, new AspectRatio(4, 3)));
+    public static MediaFrame H264MediaTypeFrame(double frameRate = 10) =>
+        MediaTypes.CreateMediaTypeFrame(MediaTypes.CreateH264VideoType([new DataSpan(Sps), new DataSpan(Pps)], frameRate, DirectShowMediaSubtype.H264, new AspectRatio(4, 3)));
+
+    /// <summary>
+    /// The media-type frame with an 8 kHz mono audio type added. No public member makes an audio type, so this writes
+    /// it in the media-type service's payload encoding: one more type, then major format, subtype, encoding, rate, channels.
+    /// </summary>
+    public static MediaFrame WithAudio(MediaFrame mediaTypeFrame, DirectShowMediaSubtype subtype, AudioEncoding encoding)
+    {
+        var data = mediaTypeFrame.GetData();
+        BitConverter.TryWriteBytes(data, BitConverter.ToInt32(data) + 1);
+        int[] audio = [(int)MajorFormat.Audio, (int)subtype, (int)encoding, 8000, 1];
+        return new MediaFrame(MajorFormat.MediaType, FrameType.SyncPoint, false, mediaTypeFrame.StartTime, [.. data, .. audio.SelectMany(BitConverter.GetBytes)]);
+    }
 
     public static MediaFrame MjpegMediaTypeFrame(int width = 320, int height = 240) =>
         MediaTypes.CreateMediaTypeFrame(MediaTypes.CreateMjpegVideoTypeWithPictureAspectRatio(new Resolution(width, height), new AspectRatio(4, 3), 10));

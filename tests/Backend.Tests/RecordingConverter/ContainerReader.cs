@@ -3,6 +3,7 @@ using System.Numerics;
 using System.Text;
 using Axis.MediaStreaming;
 using Backend.Tests.AcsCore;
+using Xunit;
 
 namespace Backend.Tests.RecordingConverter;
 
@@ -70,6 +71,27 @@ internal static class ContainerReader
 
     /// <summary>An Annex B access unit as a container stores it: its NAL unit after a 4-byte length.</summary>
     public static byte[] LengthPrefixed(byte[] accessUnit) => [0, 0, 0, (byte)(accessUnit.Length - 4), .. accessUnit[4..]];
+
+    /// <summary>The Segment (which must end the file), its first TrackEntry, and its blocks: time in ms, keyframe, data.</summary>
+    public static (List<(uint Id, byte[] Data)> Segment, List<(uint Id, byte[] Data)> Track, List<(int, bool, byte[])> Blocks) ReadMkv(string path)
+    {
+        var file = Ebml(File.ReadAllBytes(path));
+        Assert.Equal([0x1A45DFA3u, 0x18538067u], file.Select(e => e.Id));
+        Assert.Equal("matroska", Encoding.ASCII.GetString(Ebml(file[0].Data).Get(0x4282)));
+        var segment = Ebml(file[1].Data);
+        var track = Ebml(Ebml(segment.Get(0x1654AE6B)).Get(0xAE));
+        var blocks = segment.Where(e => e.Id == 0x1F43B675).Select(c => Ebml(c.Data)).SelectMany(cluster => cluster.Where(e => e.Id == 0xA3).Select(b =>
+            ((int)Number(cluster.Get(0xE7)) + BinaryPrimitives.ReadInt16BigEndian(b.Data.AsSpan(1)),
+             (b.Data[3] & 0x80) != 0,
+             b.Data[4..])));
+        Assert.All(segment.Where(e => e.Id == 0x1F43B675), c => Assert.Equal(0x81, Ebml(c.Data).First(e => e.Id == 0xA3).Data[0]));
+        return (segment, track, blocks.ToList());
+    }
+
+    /// <summary>The global tags of a Segment: name and value (the bytes of a TagString or TagBinary).</summary>
+    public static Dictionary<string, byte[]> Tags(List<(uint Id, byte[] Data)> segment) =>
+        Ebml(Ebml(segment.Get(0x1254C367)).Get(0x7373)).Where(e => e.Id == 0x67C8).Select(e => Ebml(e.Data))
+            .ToDictionary(t => Encoding.UTF8.GetString(t.Get(0x45A3)), t => t.Single(e => e.Id is 0x4487 or 0x4485).Data);
 
     private static ulong Vint(byte[] data, ref int i, bool keepMarker)
     {

@@ -1,4 +1,3 @@
-using System.Buffers.Binary;
 using System.Text;
 using Backend.Tests.AcsCore;
 using Xunit;
@@ -32,9 +31,7 @@ public sealed class ConvertToMkvTests : IDisposable
         Assert.Equal(
             Enumerable.Range(0, 12).Select(i => (Milliseconds(i), i % 5 == 0, LengthPrefixed(TestMedia.H264AccessUnit(i, i % 5 == 0)))),
             blocks);
-        var tags = Ebml(Ebml(segment.Get(0x1254C367)).Get(0x7373)).Where(e => e.Id == 0x67C8).Select(e => Ebml(e.Data))
-            .ToDictionary(t => Encoding.UTF8.GetString(t.Get(0x45A3)), t => Encoding.UTF8.GetString(t.Get(0x4487)));
-        Assert.Equal("RecordingConverter", tags["_AXIS_TOOL_NAME"]);
+        Assert.Equal("RecordingConverter", Encoding.UTF8.GetString(Tags(segment)["_AXIS_TOOL_NAME"]));
     }
 
     [Fact]
@@ -75,21 +72,5 @@ public sealed class ConvertToMkvTests : IDisposable
         Assert.Contains(future + " contains an unsupported file format.", output);
         Assert.Contains($"Converting failed for 3 args. Args: {missing}, {existing}, {future}", output);
         Assert.Single(ReadMkv(Path.ChangeExtension(good, "mkv")).Blocks);
-    }
-
-    /// <summary>The Segment (which must end the file), its first TrackEntry, and its blocks: time in ms, keyframe, data.</summary>
-    private static (List<(uint Id, byte[] Data)> Segment, List<(uint Id, byte[] Data)> Track, List<(int, bool, byte[])> Blocks) ReadMkv(string path)
-    {
-        var file = Ebml(File.ReadAllBytes(path));
-        Assert.Equal([0x1A45DFA3u, 0x18538067u], file.Select(e => e.Id));
-        Assert.Equal("matroska", Encoding.ASCII.GetString(Ebml(file[0].Data).Get(0x4282)));
-        var segment = Ebml(file[1].Data);
-        var track = Ebml(Ebml(segment.Get(0x1654AE6B)).Get(0xAE));
-        var blocks = segment.Where(e => e.Id == 0x1F43B675).Select(c => Ebml(c.Data)).SelectMany(cluster => cluster.Where(e => e.Id == 0xA3).Select(b =>
-            ((int)Number(cluster.Get(0xE7)) + BinaryPrimitives.ReadInt16BigEndian(b.Data.AsSpan(1)),
-             (b.Data[3] & 0x80) != 0,
-             b.Data[4..])));
-        Assert.All(segment.Where(e => e.Id == 0x1F43B675), c => Assert.Equal(0x81, Ebml(c.Data).First(e => e.Id == 0xA3).Data[0]));
-        return (segment, track, blocks.ToList());
     }
 }

@@ -58,7 +58,7 @@ namespace AcsCore.Export.Asf
         {
             var fileWriter = new AxisFileWriterClass();
             var recordingCapability = fileWriter.CheckRecordingCapability();
-            Marshal.FinalReleaseComObject(fileWriter);
+            if (Marshal.IsComObject(fileWriter)) Marshal.FinalReleaseComObject(fileWriter);
             return recordingCapability;
         }
 
@@ -111,7 +111,7 @@ namespace AcsCore.Export.Asf
                 //exception thrown when no content frame was written
                 log.Warn(@"Error when finalizing file. {0}", e);
             }
-            Marshal.FinalReleaseComObject(axisFileWriter);
+            if (Marshal.IsComObject(axisFileWriter)) Marshal.FinalReleaseComObject(axisFileWriter);
         }
 
         public void Write(MediaFrame mediaItem)
