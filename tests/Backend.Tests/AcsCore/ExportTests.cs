@@ -97,6 +97,22 @@ public sealed class ExportTests : IDisposable
         Assert.True(AsfWriter.CheckRecordingCapability());
     }
 
+    /// <summary>S9: a stream of a single content frame was lost at Stop; a metadata frame, counted as content, could not be written.</summary>
+    [Theory]
+    [InlineData(false, 0L)]
+    [InlineData(true, 1_000_000L)]
+    public async Task AnAsfExportWritesALoneFrameAndPassesOverMetadata(bool metadataFirst, long videoSampleTime)
+    {
+        var path = Path.Combine(folder, "lone.asf");
+        var video = new MediaFrame(MajorFormat.Video, FrameType.SyncPoint, false, TestMedia.Start.AddMilliseconds(100), TestMedia.H264AccessUnit(1, true));
+        var metadata = new MediaFrame(MajorFormat.Metadata, FrameType.Normal, false, TestMedia.Start, [1, 2, 3]);
+        MediaFrame[] frames = metadataFirst ? [TestMedia.H264MediaTypeFrame(), metadata, video] : [TestMedia.H264MediaTypeFrame(), video];
+
+        await new AsfContainerWriter(TestMedia.MediaTypes, Attributes()).WriteContainerAsync(path, Download(frames), default);
+
+        Assert.Equal([(1, videoSampleTime, video.GetData())], ReadAsf(path).Samples);
+    }
+
     [Theory]
     [InlineData(false, true)]
     [InlineData(true, false)]

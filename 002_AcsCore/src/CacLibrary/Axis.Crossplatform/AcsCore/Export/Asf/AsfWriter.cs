@@ -100,6 +100,7 @@ namespace AcsCore.Export.Asf
                 return;
             }
             state = State.Stopped;
+            if (IsStreamStartTimeSet()) WriteFrameQueue();
 
             log.Debug(@"FileWriter end record");
             try
@@ -172,6 +173,7 @@ namespace AcsCore.Export.Asf
                     WriteAudio(mediaFrame);
                     break;
 
+                case MajorFormat.Metadata:
                 case MajorFormat.Text:
                     //ignore text
                     break;
