@@ -58,7 +58,7 @@ namespace AcsCore.Export.Asf
         {
             var fileWriter = new AxisFileWriterClass();
             var recordingCapability = fileWriter.CheckRecordingCapability();
-            Marshal.FinalReleaseComObject(fileWriter);
+            if (Marshal.IsComObject(fileWriter)) Marshal.FinalReleaseComObject(fileWriter);
             return recordingCapability;
         }
 
@@ -100,6 +100,7 @@ namespace AcsCore.Export.Asf
                 return;
             }
             state = State.Stopped;
+            if (IsStreamStartTimeSet()) WriteFrameQueue();
 
             log.Debug(@"FileWriter end record");
             try
@@ -111,7 +112,7 @@ namespace AcsCore.Export.Asf
                 //exception thrown when no content frame was written
                 log.Warn(@"Error when finalizing file. {0}", e);
             }
-            Marshal.FinalReleaseComObject(axisFileWriter);
+            if (Marshal.IsComObject(axisFileWriter)) Marshal.FinalReleaseComObject(axisFileWriter);
         }
 
         public void Write(MediaFrame mediaItem)
@@ -172,6 +173,7 @@ namespace AcsCore.Export.Asf
                     WriteAudio(mediaFrame);
                     break;
 
+                case MajorFormat.Metadata:
                 case MajorFormat.Text:
                     //ignore text
                     break;
