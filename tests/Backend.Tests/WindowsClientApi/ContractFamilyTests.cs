@@ -9,6 +9,8 @@ using WindowsClientApi.Common.UserHandling.Component;
 using WindowsClientApi.DeviceHandling.Devices;
 using WindowsClientApi.VideoSourceHandling.Cameras;
 using Xunit;
+using HotspotLayoutItemDto = WindowsClientApi.Video.LiveViewLayout.HotspotLayoutItemDto;
+using LegacyViewFrameDto = WindowsClientApi.Video.LiveViewLayout.ViewFrameDto;
 
 namespace Backend.Tests.WindowsClientApi;
 
@@ -33,7 +35,7 @@ public class ContractFamilyTests
                 var values = derived.GetProperties()
                     .Where(p => p.SetMethod?.IsPublic == true && !p.IsDefined(typeof(JsonIgnoreAttribute)) && IsSimple(p.PropertyType))
                     .ToList();
-                values.ForEach(p => p.SetValue(sent, Sample(p.PropertyType, 1)));
+                values.ForEach(p => p.SetValue(sent, Sample(p.PropertyType, 1, values.IndexOf(p))));
 
                 var received = JsonSerializer.Deserialize(JsonSerializer.Serialize(sent, baseType), baseType);
 
@@ -85,29 +87,59 @@ public class ContractFamilyTests
         {
             var parameters = with.GetParameters();
             var properties = parameters.Select(p => PropertyFor(with.DeclaringType, p.Name)).ToArray();
-            var start = with.Invoke(RuntimeHelpers.GetUninitializedObject(with.DeclaringType),
-                parameters.Select((p, i) => Given(p, properties[i], 1, i)).ToArray());
-            var serverId = (start as Dto)?.ServerId;
-            var serverIdGiven = properties.Any(p => p?.Name == nameof(Dto.ServerId));
+            var (first, second) = (Samples(properties, 1), Samples(properties, 2));
+            object Argument(int i, object[] values) =>
+                values?[i] == null ? Activator.CreateInstance(parameters[i].ParameterType) : Activator.CreateInstance(parameters[i].ParameterType, values[i]);
+            var start = with.Invoke(RuntimeHelpers.GetUninitializedObject(with.DeclaringType), parameters.Select((_, i) => Argument(i, first)).ToArray());
+            var serverId = properties.Any(p => p?.Name == nameof(Dto.ServerId)) ? null : (start as Dto)?.ServerId;
 
-            for (var changed = 0; changed < parameters.Length; changed++)
+            foreach (var changed in Enumerable.Range(0, parameters.Length).Where(i => properties[i] != null))
             {
-                if (properties[changed] == null)
-                {
-                    continue;
-                }
-                var copy = with.Invoke(start, parameters.Select((p, i) => i == changed ? Given(p, properties[i], 2, i) : Keep(p)).ToArray());
+                var copy = with.Invoke(start, parameters.Select((_, i) => Argument(i, i == changed ? second : null)).ToArray());
 
                 Assert.NotSame(start, copy);
-                Assert.True(serverIdGiven || Equals(serverId, (copy as Dto)?.ServerId));
+                Assert.True(serverId == null || serverId == ((Dto)copy).ServerId);
                 for (var i = 0; i < parameters.Length; i++)
                 {
                     if (properties[i] != null)
                     {
-                        var expected = i == changed ? Sample(properties[i].PropertyType, 2, i) : properties[i].GetValue(start);
-                        AssertSameValue(expected, properties[i].GetValue(copy));
+                        var expected = i == changed ? second[i] : properties[i].GetValue(start);
+                        var actual = properties[i].GetValue(copy);
+                        Assert.True(expected is null or string || expected.GetType().IsValueType ? Equals(expected, actual) : ReferenceEquals(expected, actual));
                     }
                 }
+            }
+        }
+    }
+
+    [Fact]
+    public void ClonesCopyEveryValueAndTheParametersDeeply()
+    {
+        var cloneables = ApiTypes
+            .Where(t => !t.IsAbstract && t.GetMethod("Clone", Type.EmptyTypes) != null && !t.IsSubclassOf(typeof(Delegate)))
+            .Where(t => !t.IsSubclassOf(typeof(LegacyViewFrameDto))) // frames copy id, version, name and items: LegacyViewTreeTests
+            .ToList();
+        Assert.True(cloneables.Count >= 11);
+        foreach (var type in cloneables)
+        {
+            var original = RuntimeHelpers.GetUninitializedObject(type);
+            var values = type.GetProperties()
+                .Where(p => p.SetMethod != null && p.Name != nameof(Dto.ServerId) && IsSimple(p.PropertyType))
+                .Where(p => !(type == typeof(HotspotLayoutItemDto) && p.Name == nameof(HotspotLayoutItemDto.LayoutIndex))) // its Clone has no layout index
+                .ToList();
+            values.Select((p, i) => (p, i)).ToList().ForEach(x => x.p.SetMethod.Invoke(original, new[] { Sample(x.p.PropertyType, 1, x.i) }));
+            var parameters = type.GetProperties().Where(p => !IsSimple(p.PropertyType) && p.PropertyType.GetMethod("Clone", Type.EmptyTypes) != null).ToList();
+            parameters.ForEach(p => p.SetValue(original, Activator.CreateInstance(p.PropertyType)));
+
+            var clone = type.GetMethod("Clone", Type.EmptyTypes).Invoke(original, null);
+
+            Assert.IsType(type, clone);
+            Assert.NotSame(original, clone);
+            values.ForEach(p => Assert.True(Equals(p.GetValue(original), p.GetValue(clone)), type.Name + "." + p.Name));
+            foreach (var parameter in parameters)
+            {
+                Assert.IsType(parameter.PropertyType, parameter.GetValue(clone));
+                Assert.NotSame(parameter.GetValue(original), parameter.GetValue(clone));
             }
         }
     }
@@ -146,22 +178,8 @@ public class ContractFamilyTests
         type.GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase)
         ?? type.GetProperties().FirstOrDefault(p => p.Name.StartsWith(name, StringComparison.OrdinalIgnoreCase));
 
-    private static object Keep(ParameterInfo parameter) => Activator.CreateInstance(parameter.ParameterType);
-
-    private static object Given(ParameterInfo parameter, PropertyInfo property, int which, int salt) =>
-        property == null ? Keep(parameter) : Activator.CreateInstance(parameter.ParameterType, Sample(property.PropertyType, which, salt));
-
-    private static void AssertSameValue(object expected, object actual)
-    {
-        if (expected is null || expected is string || expected.GetType().IsValueType)
-        {
-            Assert.Equal(expected, actual);
-        }
-        else
-        {
-            Assert.Same(expected, actual);
-        }
-    }
+    private static object[] Samples(PropertyInfo[] properties, int which) =>
+        properties.Select((p, i) => p == null ? null : Sample(p.PropertyType, which, i)).ToArray();
 
     private static bool IsSimple(Type type)
     {
@@ -169,48 +187,18 @@ public class ContractFamilyTests
         return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(Guid) || type == typeof(DateTime);
     }
 
-    private static readonly Dictionary<(Type, int), object> Samples = new();
-
     /// <summary>A value of the given type; values 1 and 2 differ, and so do simple values of another salt.</summary>
     private static object Sample(Type type, int which, int salt = 0)
     {
         type = Nullable.GetUnderlyingType(type) ?? type;
-        if (type.IsEnum)
-        {
-            var values = Enum.GetValues(type);
-            return values.GetValue(values.Length - which);
-        }
-        if (type == typeof(bool))
-        {
-            return which == 1;
-        }
-        if (type == typeof(string))
-        {
-            return "value" + which + "." + salt;
-        }
-        if (type == typeof(Guid))
-        {
-            return new Guid(which, (short)salt, 0, new byte[8]);
-        }
-        if (type == typeof(DateTime))
-        {
-            return new DateTime(2024, 1, which, 0, 0, 0, DateTimeKind.Utc);
-        }
-        if (type.IsPrimitive)
-        {
-            return Convert.ChangeType(which + 10 * salt, type);
-        }
-        lock (Samples)
-        {
-            if (!Samples.TryGetValue((type, which), out var sample))
-            {
-                sample = type == typeof(Uri) ? new Uri("http://host" + which + "/")
-                    : type.IsArray ? Array.CreateInstance(type.GetElementType(), which)
-                    : type.IsInterface ? Array.CreateInstance(type.GetGenericArguments()[0], which)
-                    : RuntimeHelpers.GetUninitializedObject(type.IsAbstract ? ApiTypes.First(t => type.IsAssignableFrom(t) && !t.IsAbstract) : type);
-                Samples[(type, which)] = sample;
-            }
-            return sample;
-        }
+        return type.IsEnum ? Enum.GetValues(type).GetValue(Enum.GetValues(type).Length - which)
+            : type == typeof(bool) ? which == 1
+            : type == typeof(string) ? $"value{which}.{salt}"
+            : type == typeof(Guid) ? new Guid(which, (short)salt, 0, new byte[8])
+            : type == typeof(DateTime) ? new DateTime(2024, 1, which, 0, 0, 0, DateTimeKind.Utc)
+            : type.IsPrimitive ? Convert.ChangeType(which + 10 * salt, type)
+            : type == typeof(Uri) ? new Uri("http://host" + which + "/")
+            : type.IsArray || type.IsInterface ? Array.CreateInstance(type.IsArray ? type.GetElementType() : type.GetGenericArguments()[0], which)
+            : RuntimeHelpers.GetUninitializedObject(type.IsAbstract ? ApiTypes.First(t => type.IsAssignableFrom(t) && !t.IsAbstract) : type);
     }
 }

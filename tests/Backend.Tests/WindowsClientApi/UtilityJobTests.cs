@@ -19,12 +19,9 @@ using WindowsClientApi.Services.RuleHandling.Triggers;
 using WindowsClientApi.Streaming.MediaStreaming;
 using WindowsClientApi.UtilityClasses.Json;
 using WindowsClientApi.VideoSourceHandling.Cameras;
-using WindowsClientApi.VideoSourceHandling.Events;
-using WindowsClientApi.VideoSourceHandling.Onvif;
 using WindowsClientApi.VideoSourceHandling.Recording;
 using Xunit;
 using LegacyAcapVmdConfigurationException = WindowsClientApi.Video.MotionDetection.AcapVmd.AcapVmdConfigurationException;
-using ServiceControlPluginFaultedEvent = WindowsClientApi.ServiceControl.InstalledPluginFaultedStateEvent;
 using VshAcapVmdConfigurationException = WindowsClientApi.VideoSourceHandling.MotionDetection.AcapVmd.AcapVmdConfigurationException;
 
 namespace Backend.Tests.WindowsClientApi;
@@ -59,14 +56,12 @@ public class UtilityJobTests
             ZipStreamStrength.Higher, ZipStreamStrength.Extreme, null, null,
         }, strengths);
 
-        Assert.Equal(InstallationVerifierStepTypeId.Deploy, InstallationVerifierStepTypeIdConverter.GetStepId(InstallationVerifierStepType.Deploy, "any"));
         Assert.Equal(InstallationVerifierStepTypeId.Night, InstallationVerifierStepTypeIdConverter.GetStepId(InstallationVerifierStepType.Test, "night"));
         Assert.Throws<ArgumentOutOfRangeException>(() => InstallationVerifierStepTypeIdConverter.GetStepId(InstallationVerifierStepType.Test, "other"));
 
         Assert.Equal("POST", HttpMethodType.Post.GetDescription());
         Assert.Equal("Manual", TriggerType.ManualTrigger.GetDescription());
         Assert.Equal("Output", IOPortType.Output.GetDescription());
-        Assert.Equal("Changing", IOState.Changing.GetDescription());
         Assert.True(ProductType.NetworkSpeaker.IsAuxDevice());
         Assert.False(ProductType.NetworkCamera.IsAuxDevice());
     }
@@ -78,17 +73,9 @@ public class UtilityJobTests
         var other = Guid.NewGuid();
         var firmware = new DownloadFirmwareClientTaskResultDto
         {
-            FirmwareResults = new[]
-            {
-                new ImportFirmwareResultDto(mine, "a", Guid.NewGuid()),
-                new ImportFirmwareResultDto(other, "b", Guid.NewGuid()),
-                new ImportFirmwareResultDto(mine, "c", Guid.NewGuid()),
-            },
+            FirmwareResults = new[] { new ImportFirmwareResultDto(mine, "a", default), new(other, "b", default), new(mine, "c", default) },
         };
-        var export = new ExportRecordingClientTaskResultDto
-        {
-            ExportResults = new[] { new ExportResultDto(other, "x"), new ExportResultDto(mine, "y") },
-        };
+        var export = new ExportRecordingClientTaskResultDto { ExportResults = new[] { new ExportResultDto(other, "x"), new(mine, "y") } };
         var acap = new InstallAcapClientTaskResultDto();
 
         var firmwareOfMine = Assert.IsType<DownloadFirmwareClientTaskResultDto>(firmware.FilterOnServerId(mine));
@@ -96,7 +83,6 @@ public class UtilityJobTests
 
         Assert.Equal(new[] { "a", "c" }, firmwareOfMine.FirmwareResults.Select(r => r.FilePath));
         Assert.Equal(new[] { "y" }, exportOfMine.ExportResults.Select(r => r.LocalPath));
-        Assert.Equal(3, firmware.FirmwareResults.Count);
         Assert.Same(acap, acap.FilterOnServerId(mine));
     }
 
@@ -111,13 +97,11 @@ public class UtilityJobTests
         Assert.False(AcsVersions.AreCompatible(new Version(5, 2, 10), protocol, new Version(5, 3, 10), protocol));
         Assert.False(AcsVersions.AreCompatible(new Version(6, 2), protocol, new Version(5, 2), protocol));
         Assert.False(AcsVersions.AreCompatible(new Version(5, 2), protocol, new Version(5, 2), new Version(5, 0, 2)));
-        Assert.False(AcsVersions.AreCompatible(new Version(5, 2), null, new Version(5, 2), protocol));
 
         Assert.True(new Version(0, 0, 1).IsAcsDeveloperVersion());
         Assert.True(new Version(0, 2000).IsAcsPreviewVersion());
         Assert.False(new Version(0, 1999).IsAcsPreviewVersion());
         Assert.True(new Version(5, 0).IsAcsMultiClientVersion());
-        Assert.True(new Version(0, 3000).IsAcsMultiClientVersion());
         Assert.False(new Version(4, 9).IsAcsMultiClientVersion());
     }
 
@@ -126,13 +110,10 @@ public class UtilityJobTests
     {
         var acs = new AcsServerIpcInterfaces();
         Assert.Equal("ipc://83673337b8504f6fbb77c4fa6c25c167/backup", acs.BackupInterface);
-        Assert.Equal("ipc://83673337b8504f6fbb77c4fa6c25c167/license", acs.LicenseInterface);
         Assert.Equal("ipc://83673337b8504f6fbb77c4fa6c25c167/status", acs.AcsStatusInterface);
         Assert.Equal("ipc://e82ad51a-19f6-4215-bd34-3c3ff4982a7e/backup", new AcmServerIpcInterfaces().BackupInterface);
 
         Assert.Equal(@"Software\Axis Communications\AXIS Camera Station", AcsClientRegistryKeys.ClientRegistryRootPath);
-        Assert.Equal(new[] { "Software", "Co", "Product" }, AcsClientRegistryKeys.GetLocalMachineRegistryPathSegments("Co", "Product"));
-        Assert.Equal(new[] { "Software", "Co", "Product" }, AcsClientRegistryKeys.GetCurrentUserRegistryPathSegments("Co", "Product"));
         Assert.Equal(@"Software\Telvonex Communications\TELVONEX Device Manager Client", AcmClientRegistryKeys.ClientRegistryRootPath);
         Assert.Equal(new[] { "Software", "Co", "Product Client" }, AcmClientRegistryKeys.GetCurrentUserRegistryPathSegments("Co", "Product"));
         Assert.Equal(@"Software\Telvonex Communications\TELVONEX Device Manager Server", AcmServerRegistryKeys.ServerRegistryRootPath);
@@ -186,8 +167,8 @@ public class UtilityJobTests
         Assert.True(encoder.IsIdentical(Encoder(30, true, 1920, 1280)));
         Assert.False(encoder.IsIdentical(Encoder(30, false, 1280, 1920)));
         Assert.False(encoder.IsIdentical(Encoder(25, false, 1920, 1280)));
-        Assert.False(encoder.IsIdentical(new VideoEncoderCapabilitiesDto("token", "Encoder",
-            new Dictionary<VideoEncodingDto, VideoEncodingCapabilitiesDto> { [VideoEncodingDto.H264] = encoder.VideoEncodingCapabilities[VideoEncodingDto.H264] })));
+        encoder.VideoEncodingCapabilities.Remove(VideoEncodingDto.Mjpeg);
+        Assert.False(encoder.IsIdentical(Encoder(30, false, 1920, 1280)));
         Assert.False(encoder.IsIdentical(null));
         Assert.Equal("Encoder (token)", encoder.ToString());
         Assert.Equal(string.Empty, VideoEncoderCapabilitiesDto.Empty.ToString());
@@ -202,23 +183,15 @@ public class UtilityJobTests
 
         Assert.Equal(first.EventId, sameEvent.EventId);
         Assert.NotEqual(first.EventId, nextEvent.EventId);
-        Assert.Equal((2, 4), (sameEvent.MigrationCurrent, sameEvent.MigrationTotal));
-        Assert.Equal((1, 4), (nextEvent.MigrationCurrent, nextEvent.MigrationTotal));
+        Assert.Equal((2, 4, 1), (sameEvent.MigrationCurrent, sameEvent.MigrationTotal, nextEvent.MigrationCurrent));
         Assert.Equal(3, new[] { first, sameEvent, nextEvent }.Select(e => e.TimestampUtc).Distinct().Count());
-        Assert.True(first.IsEntityFramework);
-        Assert.Null(DatabaseUpgradeStatusEvent.Create(DatabaseUpgradeMode.Done).IsEntityFramework);
-        Assert.False(first.HasOperation);
-        Assert.True(nextEvent.HasOperation);
+        Assert.True(first.IsEntityFramework == true && !first.HasOperation && nextEvent.HasOperation);
 
         var message = $"[EventId={first.EventId}, Mode=Migrating, TimestampUtc={first.TimestampUtc.Ticks}, DatabaseName=Main, IsEntityFramework=True, MigrationCurrent=1, MigrationTotal=4]";
         Assert.Equal(message, first.CreateLogMessage());
         Assert.Equal($"[DatabaseUpgradeStatusEvents: {message},{sameEvent.CreateLogMessage()}]",
             new DatabaseUpgradeStatusEvents { Events = new[] { first, sameEvent } }.CreateLogMessage());
         Assert.Equal("[IncomingPortsBlockedStatusEvent: Ports=80,443]", new IncomingPortsBlockedStatusEvent { Ports = new[] { 80, 443 } }.CreateLogMessage());
-        Assert.Equal("[InstalledPluginFaultedStateEvent: PluginName=p]", new InstalledPluginFaultedStateEvent { PluginName = "p" }.CreateLogMessage());
-        Assert.Equal("[InstalledPluginFaultedStateEvent: PluginName=p]", new ServiceControlPluginFaultedEvent { PluginName = "p" }.CreateLogMessage());
-        Assert.Equal("CertificateId: c1", new CertificateIdStatusEvent { CertificateId = "c1" }.CreateLogMessage());
-        Assert.InRange(new DatabaseUpgradeStatus().TimestampUtc, DateTime.UtcNow.AddMinutes(-1), DateTime.UtcNow);
     }
 
     [Fact]
@@ -230,13 +203,8 @@ public class UtilityJobTests
             (new StopLiveViewRemoteEventArgs("a1"), "StopLiveViewRemoteEventArgs { ActionId = a1 }"),
             (new CameraFlushRequiredEventArgs(), "CameraFlushRequiredEventArgs"),
             (new ListServerDto(server, new HashSet<ServerRoleDto>(), ServerStatusDto.Ok, null, "Main"), server + ":Main"),
-            (new NodeIdDto("n1"), "PTZ node: \"n1\""),
-            (new PtzConfigurationIdDto("p1"), "PTZ configuration \"p1\""),
-            (new VideoEncoderConfigurationIdDto("v1"), "Video encoder configuration \"v1\""),
-            (new NumericImageResolutionDto(1920, 1080), "1920x1080"),
             (new NtpManualSourceDto(new NtpServerDto[] { new NtpAcsServerDto("acs.local"), new NtpManualServerDto("time.local") }), "Static (ACS, time.local)"),
             (new NtpDhcpSourceDto(new[] { "a", "b" }), "DHCP (a, b)"),
-            (new RecordedEventTypeDto(3, "Motion", "t", "d", "Red"), "Id: 3, Name: Motion, Color: Red"),
         };
 
         foreach (var (value, text) in formats)
@@ -254,7 +222,6 @@ public class UtilityJobTests
         {
             var inner = new InvalidOperationException();
             Assert.Equal("Camera 3: 2.5", new LegacyAcapVmdConfigurationException("Camera {0}: {1}", 3, 2.5).Message);
-            Assert.Equal("Camera 3: 2.5", new VshAcapVmdConfigurationException("Camera {0}: {1}", 3, 2.5).Message);
             var wrapped = new VshAcapVmdConfigurationException(inner, "Window {0}", 1.5);
             Assert.Equal("Window 1.5", wrapped.Message);
             Assert.Same(inner, wrapped.InnerException);

@@ -113,6 +113,6 @@ public class ErrorStatusDto
             HasUnsupportedVideoCodec,
             IsCertificateNameMismatch,
             IsCertificateAuthorityExpired,
-            HasUnsupportedOnvifHttpsOption);
+            HasUnsupportedOnvifHttpsOption) { IsAlreadyDiscovered = IsAlreadyDiscovered };
     }
 }
