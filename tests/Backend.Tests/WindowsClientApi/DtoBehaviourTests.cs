@@ -78,15 +78,15 @@ public class DtoBehaviourTests
     [Fact]
     public void PermissionsMergeAndRulesDescribeThemselves()
     {
-        var system = new TotalUserPermissionsDto { CanManageSystem = true, CanAccessLogs = true };
-        var video = new TotalUserPermissionsDto { CanAccessLiveVideo = true, CanAccessDetailedDeviceInfoApi = true };
+        var flags = typeof(TotalUserPermissionsDto).GetProperties().Where(p => p.PropertyType == typeof(bool) && p.CanWrite).ToList();
+        var (even, odd) = (new TotalUserPermissionsDto(), new TotalUserPermissionsDto());
+        flags.ForEach(f => f.SetValue(flags.IndexOf(f) % 2 == 0 ? even : odd, true));
 
-        var merged = system.MergePermissions(video);
+        var merged = even.MergePermissions(odd);
 
-        foreach (var flag in typeof(TotalUserPermissionsDto).GetProperties().Where(p => p.PropertyType == typeof(bool) && p.CanWrite))
-        {
-            Assert.Equal((bool)flag.GetValue(system) || (bool)flag.GetValue(video), (bool)flag.GetValue(merged));
-        }
+        Assert.Equal(17, flags.Count);
+        Assert.All(flags, f => Assert.True((bool)f.GetValue(merged), f.Name));
+        Assert.Equal(odd, odd.MergePermissions(new TotalUserPermissionsDto()));
         Assert.False(merged.HasNoPermissions);
         Assert.True(new TotalUserPermissionsDto().HasNoPermissions);
 
