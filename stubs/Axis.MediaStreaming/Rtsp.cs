@@ -35,30 +35,12 @@ namespace Axis.MediaStreaming.RtspClient
             MediaTimeMappingUpdated? mediaTimeMappingUpdated)
         {
             ResourceUri = resourceUri;
-            UserAgentName = userAgentName;
-            ParametersToGet = parametersToGet;
-            SendVendorParameters = sendVendorParameters;
-            TrustLevel = trustLevel;
-            AllowBasicAuthentication = allowBasicAuthentication;
             WhenToStartPlayback = whenToStartPlayback;
-            MediaTimeMappingUpdated = mediaTimeMappingUpdated;
         }
 
         public Uri ResourceUri { get; }
 
-        public string UserAgentName { get; }
-
-        public List<string>? ParametersToGet { get; }
-
-        public bool SendVendorParameters { get; }
-
-        public string? TrustLevel { get; }
-
-        public bool AllowBasicAuthentication { get; }
-
         public DateTime? WhenToStartPlayback { get; }
-
-        public MediaTimeMappingUpdated? MediaTimeMappingUpdated { get; }
     }
 
     public class HttpRtspClientConfiguration
@@ -77,35 +59,11 @@ namespace Axis.MediaStreaming.RtspClient
         {
             SessionParameters = sessionParameters;
             HttpConnectionConfiguration = httpConnectionConfiguration;
-            ClockDriftSettings = clockDriftSettings;
-            MaxRtpSequenceNumberGap = maxRtpSequenceNumberGap;
-            TransportOptions = transportOptions;
-            StreamParameterReceived = streamParameterReceived;
-            UseMulticast = useMulticast;
-            DecoderOptions = decoderOptions;
-            PcmSubtype = pcmSubtype;
-            G711Subtype = g711Subtype;
         }
 
         public RtspClientSessionParameters SessionParameters { get; }
 
         public HttpConnectionConfiguration HttpConnectionConfiguration { get; }
-
-        public ClockDriftSettings ClockDriftSettings { get; }
-
-        public int MaxRtpSequenceNumberGap { get; }
-
-        public object? TransportOptions { get; }
-
-        public StreamParameterReceivedAction? StreamParameterReceived { get; }
-
-        public bool UseMulticast { get; }
-
-        public object? DecoderOptions { get; }
-
-        public DirectShowMediaSubtype PcmSubtype { get; }
-
-        public DirectShowMediaSubtype G711Subtype { get; }
     }
 }
 
@@ -135,8 +93,6 @@ namespace Axis.MediaStreaming.RtspClient.HttpConnection
             KeepConnectionTimeout = keepConnectionTimeout;
             UserAgentName = userAgentName;
             AllowBasicAuthentication = allowBasicAuthentication;
-            RemoteCertificateValidationCallback = remoteCertificateValidationCallback;
-            InterfaceId = interfaceId;
             ProxyAddress = proxyAddress;
         }
 
@@ -151,10 +107,6 @@ namespace Axis.MediaStreaming.RtspClient.HttpConnection
         public string UserAgentName { get; }
 
         public bool AllowBasicAuthentication { get; }
-
-        public RemoteCertificateValidationCallback? RemoteCertificateValidationCallback { get; }
-
-        public string? InterfaceId { get; }
 
         public string? ProxyAddress { get; }
     }
