@@ -103,7 +103,10 @@ namespace AcsCore.FrameEncoding
                 axisVideoEncoder.FreeStreamingResources(),
                 "Failed to free streaming resources");
 
-            if (Marshal.IsComObject(axisVideoEncoder)) Marshal.ReleaseComObject(axisVideoEncoder);
+            if (Marshal.IsComObject(axisVideoEncoder))
+            {
+                Marshal.ReleaseComObject(axisVideoEncoder);
+            }
         }
 
         private void ThrowIfDisposed()

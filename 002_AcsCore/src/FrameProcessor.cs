@@ -150,7 +150,10 @@ namespace AcsCore.FrameProcessing
 
         private void DisposeUnmanagedResources()
         {
-            if (Marshal.IsComObject(axisImageProcessor)) Marshal.ReleaseComObject(axisImageProcessor);
+            if (Marshal.IsComObject(axisImageProcessor))
+            {
+                Marshal.ReleaseComObject(axisImageProcessor);
+            }
         }
 
         private void ThrowIfDisposed()

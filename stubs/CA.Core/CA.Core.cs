@@ -20,12 +20,6 @@ namespace CA.Core.Time
     {
         DateTime UtcNow { get; }
     }
-
-    /// <summary>The system clock.</summary>
-    public sealed class SystemTimeSource : ITimeSource
-    {
-        public DateTime UtcNow => DateTime.UtcNow;
-    }
 }
 
 namespace CA.Core.Security.Cryptography

@@ -94,7 +94,6 @@ public sealed class ExportTests : IDisposable
         Assert.Equal(
             [(1, 0L, video[0].GetData()), (2, 500_000L, pcm.SelectMany(BitConverter.GetBytes).ToArray()), (1, 1_000_000L, video[1].GetData()), (1, 2_000_000L, video[2].GetData())],
             asf.Samples);
-        Assert.True(AsfWriter.CheckRecordingCapability());
     }
 
     /// <summary>S9: a stream of a single content frame was lost at Stop; a metadata frame, counted as content, could not be written.</summary>

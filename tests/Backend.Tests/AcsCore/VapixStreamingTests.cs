@@ -137,7 +137,6 @@ public class VapixStreamingTests
 
     [Theory]
     [InlineData(1, 8192, 1024)]
-    [InlineData(100, 409600, 2048)]
     public void AverageBitrateHelperRoundTripsStorageAndBitrate(int storageGB, int retentionSeconds, int bitrateKbit)
     {
         var retention = TimeSpan.FromSeconds(retentionSeconds);

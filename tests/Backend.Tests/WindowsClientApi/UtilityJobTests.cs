@@ -60,6 +60,7 @@ public class UtilityJobTests
         Assert.Throws<ArgumentOutOfRangeException>(() => InstallationVerifierStepTypeIdConverter.GetStepId(InstallationVerifierStepType.Test, "other"));
 
         Assert.Equal("POST", HttpMethodType.Post.GetDescription());
+        Assert.Equal("PUT", HttpMethodType.Put.GetDescription());
         Assert.Equal("Manual", TriggerType.ManualTrigger.GetDescription());
         Assert.Equal("Output", IOPortType.Output.GetDescription());
         Assert.True(ProductType.NetworkSpeaker.IsAuxDevice());

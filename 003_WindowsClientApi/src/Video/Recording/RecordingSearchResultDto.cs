@@ -1,5 +1,3 @@
-using WindowsClientApi.VideoSourceHandling.Recording;
-
 namespace WindowsClientApi.Video.Recording
 {
     using System.Collections.Generic;
@@ -7,6 +5,7 @@ namespace WindowsClientApi.Video.Recording
     using System.Runtime.Serialization;
 
     using WindowsClientApi.Common;
+    using WindowsClientApi.VideoSourceHandling.Recording;
 
     /// <summary>
     /// Represents a Data Transfer Object for Recording Search Result. 

@@ -1,5 +1,3 @@
-using WindowsClientApi.VideoSourceHandling.Cameras;
-
 namespace WindowsClientApi.Video.Cameras
 {
     using System;
@@ -7,6 +5,7 @@ namespace WindowsClientApi.Video.Cameras
     using Common;
     using DeviceHandling.AssignIp;
     using DeviceHandling.Devices;
+    using WindowsClientApi.VideoSourceHandling.Cameras;
 
     /// <summary>
     /// Used when creating and editing a camera.

@@ -1,6 +1,3 @@
-using WindowsClientApi.VideoSourceHandling.Cameras;
-using WindowsClientApi.VideoSourceHandling.DigitalPtz;
-
 namespace WindowsClientApi.Video.Cameras
 {
     using System.Collections.Generic;
@@ -13,6 +10,8 @@ namespace WindowsClientApi.Video.Cameras
     using Video.DigitalPtz;
     using Video.Ptz;
     using Video.Recording;
+    using WindowsClientApi.VideoSourceHandling.Cameras;
+    using WindowsClientApi.VideoSourceHandling.DigitalPtz;
 
     /// <summary>
     /// The metadata of a video source.

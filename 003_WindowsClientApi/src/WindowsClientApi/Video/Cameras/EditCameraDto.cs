@@ -1,11 +1,10 @@
-using WindowsClientApi.VideoSourceHandling.Cameras;
-
 namespace WindowsClientApi.Video.Cameras
 {
     using System;
     using System.Runtime.Serialization;
     using Common;
     using DeviceHandling.Devices;
+    using WindowsClientApi.VideoSourceHandling.Cameras;
 
     /// <summary>
     /// Edit camera data sent to server.

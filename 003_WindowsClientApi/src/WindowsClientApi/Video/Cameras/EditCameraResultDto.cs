@@ -1,10 +1,9 @@
-using WindowsClientApi.VideoSourceHandling.Cameras;
-
 namespace WindowsClientApi.Video.Cameras
 {
     using System.Runtime.Serialization;
     using Common;
     using DeviceHandling.Devices;
+    using WindowsClientApi.VideoSourceHandling.Cameras;
 
     /// <summary>
     /// Edit camera result.

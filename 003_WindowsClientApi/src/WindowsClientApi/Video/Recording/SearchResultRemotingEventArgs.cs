@@ -1,11 +1,10 @@
-using WindowsClientApi.VideoSourceHandling.Recording;
-
 namespace WindowsClientApi.Video.Recording
 {
   using System;
   using System.Collections.Generic;
   using System.Runtime.Serialization;
   using WindowsClientApi.Common;
+  using WindowsClientApi.VideoSourceHandling.Recording;
 
   [DataContract]
   public class SearchResultRemotingEventArgs : ServerEventArgs

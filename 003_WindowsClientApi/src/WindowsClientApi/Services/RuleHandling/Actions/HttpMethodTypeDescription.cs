@@ -10,6 +10,7 @@ public static class HttpMethodTypeDescription
         {
             HttpMethodType.Get => "GET",
             HttpMethodType.Post => "POST",
+            HttpMethodType.Put => "PUT",
             _ => throw new ArgumentException("Unknown http method type: " + httpMethodType, "httpMethodType")
         };
     }
