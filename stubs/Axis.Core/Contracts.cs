@@ -37,13 +37,7 @@ public static class Asserter
 {
     public static void Requires(bool condition) => Requires(condition, "Assertion failed.");
 
-    public static void Requires(bool condition, string message)
-    {
-        if (!condition)
-        {
-            throw new ArgumentException(message);
-        }
-    }
+    public static void Requires(bool condition, string message) => Parameter.Requires(condition, message);
 
     public static void Requires(bool condition, string message, string name)
     {
@@ -63,13 +57,8 @@ public static class ContractExtensions
 {
     public static void Requires(this bool condition) => Parameter.Requires(condition);
 
-    public static void Requires(this (bool Condition, string Name) parameter)
-    {
-        if (!parameter.Condition)
-        {
-            throw new ArgumentException("Parameter requirement failed.", parameter.Name);
-        }
-    }
+    public static void Requires(this (bool Condition, string Name) parameter) =>
+        Asserter.Requires(parameter.Condition, "Parameter requirement failed.", parameter.Name);
 
     public static T RequiresNotNull<T>(this T value)
     {

@@ -58,7 +58,7 @@ public class MediaFrameTranscodingFilterTests
 
     private static List<MediaFrame> Run(TranscodingConfiguration configuration, IEnumerable<MediaFrame> input)
     {
-        var collector = new Collector();
+        var collector = new FrameCollector();
         var filter = new MediaFrameTranscodingFilter(TestMedia.MediaTypes, StartTime, configuration) { Output = collector };
         filter.Start();
         foreach (var frame in input)
@@ -83,22 +83,5 @@ public class MediaFrameTranscodingFilterTests
         var pixels = new int[data.Length / 4];
         Buffer.BlockCopy(data, 0, pixels, 0, pixels.Length * 4);
         return pixels;
-    }
-
-    private sealed class Collector : IWriteFilter<MediaFrame>
-    {
-        public List<MediaFrame> Frames { get; } = [];
-
-        public void Start()
-        {
-        }
-
-        public void Stop()
-        {
-        }
-
-        public void Write(MediaFrame mediaItem) => Frames.Add(mediaItem);
-
-        public FilterInfo GetFilterInfo() => new(nameof(Collector), GetHashCode());
     }
 }
