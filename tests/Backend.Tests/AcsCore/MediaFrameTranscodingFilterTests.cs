@@ -52,6 +52,14 @@ public class MediaFrameTranscodingFilterTests
         Assert.Equal(input.Where(f => f.MajorFormat != MajorFormat.Audio || f.StartTime >= StartTime), output);
     }
 
+    [Fact]
+    public void Without_video_in_the_header_drops_the_video_it_cannot_transcode()
+    {
+        var output = Run(JsonConvert.DeserializeObject<TranscodingConfiguration>(Redaction), [TestMedia.MediaTypes.CreateMediaTypeFrame([]), .. TestMedia.H264Frames(3)]);
+
+        Assert.Empty(output);
+    }
+
     // The media-type frame, then the video frames with audio before the start and near the end, in time order.
     private static List<MediaFrame> Stream(MediaFrame mediaType, IEnumerable<MediaFrame> video) =>
         [mediaType, .. video.Concat(new[] { 50, 850 }.Select(ms => new MediaFrame(MajorFormat.Audio, FrameType.SyncPoint, false, TestMedia.Start.AddMilliseconds(ms), [1, 2, (byte)ms]))).OrderBy(f => f.StartTime)];

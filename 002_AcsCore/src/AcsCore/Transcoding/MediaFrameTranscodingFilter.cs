@@ -172,6 +172,11 @@ namespace AcsCore.Transcoding
     {
       Parameter.Requires(mediaFrame.MajorFormat == MajorFormat.Video);
 
+      if (frameEncoder == null)
+      {
+        return;
+      }
+
       try
       {
         frameDecoder.ProcessFrame(mediaFrame);
