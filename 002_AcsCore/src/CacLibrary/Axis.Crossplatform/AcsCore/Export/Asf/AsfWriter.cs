@@ -85,6 +85,7 @@ namespace AcsCore.Export.Asf
             }
 
             firstFrameTime = null;
+            frameQueue.Clear();
             mediaTypeFrame = null;
             lastVideoTime = null;
             lastAudioTime = null;
@@ -100,19 +101,24 @@ namespace AcsCore.Export.Asf
                 return;
             }
             state = State.Stopped;
-            if (IsStreamStartTimeSet()) WriteFrameQueue();
-
-            log.Debug(@"FileWriter end record");
             try
             {
-                axisFileWriter.EndRecording();
+                if (IsStreamStartTimeSet()) WriteFrameQueue();
             }
-            catch (COMException e)
+            finally
             {
-                //exception thrown when no content frame was written
-                log.Warn(@"Error when finalizing file. {0}", e);
+                log.Debug(@"FileWriter end record");
+                try
+                {
+                    axisFileWriter.EndRecording();
+                }
+                catch (COMException e)
+                {
+                    //exception thrown when no content frame was written
+                    log.Warn(@"Error when finalizing file. {0}", e);
+                }
+                if (Marshal.IsComObject(axisFileWriter)) Marshal.FinalReleaseComObject(axisFileWriter);
             }
-            if (Marshal.IsComObject(axisFileWriter)) Marshal.FinalReleaseComObject(axisFileWriter);
         }
 
         public void Write(MediaFrame mediaItem)
