@@ -261,6 +261,8 @@ namespace AcsCore.MediaFileFormat.Index.Private.V1
                     position += FrameHeaderSizeV0;
                 }
 
+                long frameEndPosition = position;
+
                 if (timestamp == currentSectionHeader.StopTime && !currentSectionHeader.IsDirty)
                 {
                     MoveToNextSectionHeader();
@@ -272,8 +274,8 @@ namespace AcsCore.MediaFileFormat.Index.Private.V1
                     IsSyncPoint = isSyncPoint,
                     MajorFormat = majorFormat,
                     MediaSize = mediaSize,
-                    NextFrameOffset = position,
-                    PreviousFrameOffset = position - (FormatVersion == 0x00000001 ? FrameHeaderSizeV1 : FrameHeaderSizeV0),
+                    NextFrameOffset = frameEndPosition,
+                    PreviousFrameOffset = frameEndPosition - (FormatVersion == 0x00000001 ? FrameHeaderSizeV1 : FrameHeaderSizeV0),
                     Time = timestamp,
                 };
             }
