@@ -233,6 +233,8 @@ namespace AcsCore.VapixMediaStreaming
                         throw new GeneralMediaException("Video key frame interval cannot be set for video encoding " + VideoEncodingConverter.ToText(encodingConfiguration.Encoding) + ". Use VapixMediaConfiguration.DefaultVideoKeyFrameInterval.");
                     case VideoEncoding.H264:
                     case VideoEncoding.H265:
+                    case VideoEncoding.Av1:
+                    case VideoEncoding.DefaultEncoding:
 
                         queryParts.Add(MediaUrlParameters.VideoKeyFrameIntervalParameter, encodingConfiguration.KeyFrameInterval.Value);
                         break;

@@ -37,6 +37,8 @@ public class VapixStreamingTests
         Assert.Equal(
             "rtsp://127.0.0.1:554/axis-media/media.amp?camera=1&videocodec=av1&fps=0&audio=0&analytics=polygon",
             VapixRtspUrlBuilder.GetLiveUrl(av1, camera).AbsoluteUri);
+        var av1KeyFrames = new VideoConfiguration(new VideoView(0), new VideoEncodingConfiguration(VideoEncoding.Av1, keyFrameInterval: 16), null);
+        Assert.Contains("&videokeyframeinterval=16", VapixRtspUrlBuilder.GetLiveUrl(new VapixMediaStreamConfiguration(av1KeyFrames, null), camera).AbsoluteUri);
         Assert.Equal(
             "rtsp://127.0.0.1:554/axis-media/media.amp?video=0&audio=1",
             VapixRtspUrlBuilder.GetLiveUrl(new VapixMediaStreamConfiguration(null, null, AudioRequest.AudioRequired), camera).AbsoluteUri);
