@@ -183,12 +183,12 @@ namespace AcsCore.MediaFileFormat
             if (frame.MajorFormat == MajorFormat.Metadata)
             {
                 // Read another frame since we do not support metadata.
-                frame = this.ReadMediaFrame();
+                return this.ReadMediaFrame();
             }
 
             if (frame.MajorFormat == MajorFormat.MediaType)
             {
-                frame = this.ReadMediaFrame();
+                return this.ReadMediaFrame();
             }
 
             if (frame.MajorFormat == MajorFormat.Video && !this.IsIncludedByRateLimiters(frame))
