@@ -72,7 +72,7 @@ namespace AcsCore.MediaStreaming
                 return false;
             }
 
-            if (isBufferOverflown(frameCount, (ulong)FrameSize + frame.Data.Length))
+            if (isBufferOverflown(frameCount, (ulong)(FrameSize + frame.Data.Length)))
             {
                 hasBufferOverflown = true;
                 return false;
