@@ -4,6 +4,7 @@ using WindowsClientApi.Common;
 
 namespace WindowsClientApi.DeviceHandling.DeviceConfiguration
 {
+    [DataContract]
     public class EncryptConfigurationFileDto : Dto
     {
         public EncryptConfigurationFileDto(Guid serverId, bool encryptConfigurationFile) : base(serverId)
