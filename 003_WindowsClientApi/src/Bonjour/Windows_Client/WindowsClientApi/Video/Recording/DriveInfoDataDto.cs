@@ -51,10 +51,10 @@ namespace WindowsClientApi.Video.Recording
     public string RecordingPath { get; private set; }
 
     [DataMember]
-    public ulong? Size { get; }
+    public ulong? Size { get; private set; }
 
     [DataMember]
-    public ulong? SizeFree { get; }
+    public ulong? SizeFree { get; private set; }
 
     [DataMember]
     public bool IsAvailableSizeBelowMinimum { get; private set; }
