@@ -22,9 +22,9 @@ namespace WindowsClientApi.Video.Recording
         public EntityIdDto DeviceId { get; private set; }
 
         [DataMember]
-        public ulong TotalCapacity { get; }
+        public ulong TotalCapacity { get; private set; }
 
         [DataMember]
-        public ulong UsedCapacity { get; }
+        public ulong UsedCapacity { get; private set; }
     }
 }
