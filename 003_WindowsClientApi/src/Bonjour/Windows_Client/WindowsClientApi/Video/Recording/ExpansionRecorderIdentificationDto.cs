@@ -17,6 +17,6 @@ namespace WindowsClientApi.Video.Recording
         private ExpansionRecorderIdentificationDto() : base(null) { }
 
         [DataMember]
-        public IdDto DeviceId { get; }
+        public IdDto DeviceId { get; private set; }
     }
 }
