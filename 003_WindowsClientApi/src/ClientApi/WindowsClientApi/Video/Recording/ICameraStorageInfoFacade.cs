@@ -16,6 +16,7 @@ namespace WindowsClientApi.Video.Recording
         /// </summary>
         /// <param name="cameraIds">The camera ids.</param>
         /// <returns>CameraStorageInfo for the requested cameras. Contains retention time information.</returns>
+        [OperationContract]
         Task<IReadOnlyList<CameraStorageInfoDto>> GetAllCameraStorageInfoAsync(IReadOnlyList<IdDto> cameraIds);
     }
 }
