@@ -20,6 +20,7 @@ namespace WindowsClientApi.Video.MotionDetection.AcapVmd
     public IList<VmdAreaDto> ExcludeAreas { get; set; }
   }
 
+  [DataContract]
   public class VmdAreaDto
   {
     public VmdAreaDto(IList<PointDto> points)
