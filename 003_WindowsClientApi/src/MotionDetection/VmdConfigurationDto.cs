@@ -3,6 +3,7 @@ namespace WindowsClientApi.Video.MotionDetection
   using System.Runtime.Serialization;
   using WindowsClientApi.Video.MotionDetection.AcapVmd;
 
+  [DataContract]
   public class VmdConfigurationDto
   {
     public VmdConfigurationDto(VmdAreaConfigurationDto vmdAreaConfiguration, Vmd4SpecificConfigurationDto vmd4SpecificConfiguration = null)
