@@ -17,17 +17,17 @@ public class PluginResponseDto : Dto
     }
 
     [DataMember]
-    public string Id { get; }
+    public string Id { get; private set; }
 
     [DataMember]
-    public string Name { get; }
+    public string Name { get; private set; }
 
     [DataMember]
-    public Version Version { get; }
+    public Version Version { get; private set; }
 
     [DataMember]
-    public PluginStatusDto Status { get; }
+    public PluginStatusDto Status { get; private set; }
 
     [DataMember]
-    public bool IsVerified { get; }
+    public bool IsVerified { get; private set; }
 }
