@@ -81,12 +81,12 @@ namespace WindowsClientApi.Video.LiveViewLayout
         }
 
         /// <summary>
-        /// This method uses a default hashing which is based on the references in memory to compute the hash for
-        /// the object. Refer to the Microsoft reference for GetHashCode for further information
+        /// This method computes the hash from the id only, consistent with Equals.
+        /// Refer to the Microsoft reference for GetHashCode for further information
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return Id.GetHashCode();
         }
     }
 }
