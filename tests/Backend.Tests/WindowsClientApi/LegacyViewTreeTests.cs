@@ -51,8 +51,9 @@ public class LegacyViewTreeTests
     {
         var root = new ViewRootDto(1, 3, "root") { LayoutItems = { new GridLayoutItemDto(11, 1, 101, 1, true, 0, 0, 2, 1, 0), new ViewGroupLayoutItemDto(12, 1, 102, 1, false, 1) } };
         var group = new GroupViewFrameDto(null, null, "new") { LayoutItems = { new HotspotLayoutItemDto(13, 1, 103, 2, false) } };
+        var unsavedRoot = new ViewRootDto("unsaved");
 
-        foreach (var (folder, clone) in new[] { (root, root.Clone()), ((FolderViewFrameDto)group, group.Clone()) })
+        foreach (var (folder, clone) in new[] { (root, root.Clone()), ((FolderViewFrameDto)group, group.Clone()), (unsavedRoot, unsavedRoot.Clone()) })
         {
             Assert.IsType(folder.GetType(), clone);
             var copy = (FolderViewFrameDto)clone;

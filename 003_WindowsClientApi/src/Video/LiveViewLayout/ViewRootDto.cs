@@ -33,7 +33,7 @@ namespace WindowsClientApi.Video.LiveViewLayout
         /// <returns></returns>
         public override object Clone()
         {
-            ViewRootDto cloneVF = new ViewRootDto(new int?(Id.Value), new int?(Version.Value), Name);
+            ViewRootDto cloneVF = new ViewRootDto(Id, Version, Name);
             CopyLayoutItems(cloneVF);
 
             return cloneVF;
