@@ -63,6 +63,7 @@ public class DeviceNtpSettingsDto : Dto
         ServerAsPrimaryNtp = serverAsPrimaryNtp;
         ServerAsSecondaryNtp = serverAsSecondaryNtp;
         OptOutAutomaticTimeZone = optOutAutomaticTimeZone;
+        IsSupported = true;
     }
 
     /// <summary>
