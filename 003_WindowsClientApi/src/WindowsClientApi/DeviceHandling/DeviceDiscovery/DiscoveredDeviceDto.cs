@@ -35,28 +35,28 @@ namespace WindowsClientApi.DeviceHandling.DeviceDiscovery
         public DeviceConnection DeviceConnection { get; set; }
 
         [DataMember]
-        public ApiModeDto ApiMode { get; }
+        public ApiModeDto ApiMode { get; private set; }
 
         [DataMember]
-        public string MacAddress { get; }
+        public string MacAddress { get; private set; }
 
         [DataMember]
-        public string DiscoveryId { get; }
+        public string DiscoveryId { get; private set; }
 
         [DataMember]
         public string Model { get; set; }
 
         [DataMember]
-        public string Manufacturer { get; }
+        public string Manufacturer { get; private set; }
 
         [DataMember]
         public bool? IsPasswordProtected { get; set; }
 
         [DataMember]
-        public int MaxPasswordLength { get; }
+        public int MaxPasswordLength { get; private set; }
 
         [DataMember]
-        public bool IsSupportingHttps { get; }
+        public bool IsSupportingHttps { get; private set; }
 
         [DataMember]
         public ErrorStatusDto ErrorStatusDto { get; set; }
