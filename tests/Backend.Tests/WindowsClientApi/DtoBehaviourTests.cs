@@ -141,6 +141,9 @@ public class DtoBehaviourTests
 
         var known = new DeviceModelInfoDto(Start, null, default(DateTime), new List<DeviceReplacementInfoDto>());
         Assert.True(!known.PendingData && !known.NoEndOfSupportData && known.NoEndOfSoftwareSupportData && known.NoReplacementData);
+        var pending = new DeviceModelInfoDto(null, null, null, null);
+        Assert.True(pending.PendingData && !pending.NoDataAvailable && pending.NoReplacementData);
+        Assert.True(new DeviceNtpSettingsDto(Guid.NewGuid(), new IdDto(1), null, true, null, null, null, null, null, null, null).IsSupported);
 
         var job = new ServerJobDto(Guid.NewGuid(), default, null, null, null, true, false, null, Start, null, Start, JobStatusDto.Start, 0, "server");
         Assert.True(job.IsRunning && !job.IsFinished);

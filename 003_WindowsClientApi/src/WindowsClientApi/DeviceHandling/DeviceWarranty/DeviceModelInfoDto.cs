@@ -23,14 +23,14 @@ namespace WindowsClientApi.DeviceHandling.DeviceWarranty
         
         public bool PendingData => (!EndOfSupport.HasValue && !EndOfLife.HasValue && DeviceReplacementInfosDto == null);
 
-        public bool NoDataAvailable => (!EndOfSupport.HasValue && !EndOfLife.HasValue && DeviceReplacementInfosDto.Any() == false);
+        public bool NoDataAvailable => (!EndOfSupport.HasValue && !EndOfLife.HasValue && DeviceReplacementInfosDto?.Any() == false);
 
         public bool NoEndOfSupportData => EndOfSupport == default(DateTime);
 
         public bool NoEndOfSoftwareSupportData => EndOfSoftwareSupport == default(DateTime);
         public bool NoEndOfLifeData => EndOfLife == default(DateTime);
 
-        public bool NoReplacementData => DeviceReplacementInfosDto.Any() == false;
+        public bool NoReplacementData => DeviceReplacementInfosDto?.Any() != true;
         #endregion
 
         public DeviceModelInfoDto(
