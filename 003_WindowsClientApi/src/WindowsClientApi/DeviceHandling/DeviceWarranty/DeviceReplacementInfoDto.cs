@@ -8,7 +8,7 @@ namespace WindowsClientApi.DeviceHandling.DeviceWarranty
     {
 
         [DataMember]
-        public int Id  { get; }
+        public int Id  { get; private set; }
 
         [DataMember]
         public string Name { get; set; }
