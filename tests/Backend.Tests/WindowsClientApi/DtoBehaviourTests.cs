@@ -37,7 +37,7 @@ public class DtoBehaviourTests
     private static readonly DateTime Start = new(2024, 5, 1, 10, 0, 0, DateTimeKind.Utc);
 
     [Fact]
-    public void EqualValuesAreEqualAndHashAlikeWhereTheCodeSaysSo()
+    public void EqualValuesAreEqualAndHashAlike()
     {
         var server = Guid.NewGuid();
         VideoTrackDto Track(int height) => new(VideoEncodingDto.H264, new NumericImageResolutionDto(640, height), 25);
@@ -46,29 +46,29 @@ public class DtoBehaviourTests
         FirmwareInfoDto Firmware(int? firmwareId, string version, params string[] hardwareIds) =>
             new(1, 1, firmwareId, hardwareIds, version, "path", "track", "hash", false, "notes", default);
 
-        var cases = new (object Value, object Equal, object Other, bool ValueHash)[]
+        var cases = new (object Value, object Equal, object Other)[]
         {
-            (new IdDto(server, 1), new IdDto(server, 1), new IdDto(Guid.NewGuid(), 1), true),
-            (new ServerIdDto(server), (ServerIdDto)server, new ServerIdDto(Guid.NewGuid()), true),
-            (new NodeIdDto("t"), (NodeIdDto)"t", new PtzConfigurationIdDto("t"), true),
-            (Firmware(9, "10.1", "a"), Firmware(9, "11.0", "b"), Firmware(8, "10.1", "a"), false),
-            (Firmware(null, "10.1", "a", "b"), Firmware(9, "10.1", "b", "a"), Firmware(null, "10.1", "a"), false),
-            (Track(480), Track(480), Track(360), true),
-            (Media("a", false), Media("b", false), Media("a", true), true),
-            (new NumericImageResolutionDto(640, 480), new NumericImageResolutionDto(640, 480), new NumericImageResolutionDto(480, 640), true),
-            (new NtpManualServerDto("h"), new NtpAcsServerDto("h"), new NtpManualServerDto("g"), true),
+            (new IdDto(server, 1), new IdDto(server, 1), new IdDto(Guid.NewGuid(), 1)),
+            (new ServerIdDto(server), (ServerIdDto)server, new ServerIdDto(Guid.NewGuid())),
+            (new NodeIdDto("t"), (NodeIdDto)"t", new PtzConfigurationIdDto("t")),
+            (Firmware(9, "10.1", "a"), Firmware(9, "11.0", "b"), Firmware(8, "10.1", "a")),
+            (Firmware(null, "10.1", "a", "b"), Firmware(9, "10.1", "b", "a"), Firmware(null, "10.1", "a")),
+            (Track(480), Track(480), Track(360)),
+            (Media("a", false), Media("b", false), Media("a", true)),
+            (new NumericImageResolutionDto(640, 480), new NumericImageResolutionDto(640, 480), new NumericImageResolutionDto(480, 640)),
+            (new NtpManualServerDto("h"), new NtpAcsServerDto("h"), new NtpManualServerDto("g")),
             (new NtpManualSourceDto(new[] { new NtpManualServerDto("h") }), new NtpManualSourceDto(new[] { new NtpManualServerDto("h") }),
-                new NtpManualSourceDto(new[] { new NtpManualServerDto("g") }), true),
-            (new Legacy.GridLayoutItemDto(5, 1, null, 0, false, 0, 0, 1, 1, 0), new Legacy.HotspotLayoutItemDto(5, 2, 7, 0, true), new Legacy.GridLayoutItemDto(6, 1, null, 0, false, 0, 0, 1, 1, 0), false),
+                new NtpManualSourceDto(new[] { new NtpManualServerDto("g") })),
+            (new Legacy.GridLayoutItemDto(5, 1, null, 0, false, 0, 0, 1, 1, 0), new Legacy.HotspotLayoutItemDto(5, 2, 7, 0, true), new Legacy.GridLayoutItemDto(6, 1, null, 0, false, 0, 0, 1, 1, 0)),
         };
 
-        foreach (var (value, equal, other, valueHash) in cases)
+        foreach (var (value, equal, other) in cases)
         {
             var name = value.GetType().Name;
             Assert.True(value.Equals(equal), name);
             Assert.False(value.Equals(other), name);
             Assert.False(value.Equals(null), name);
-            Assert.True(!valueHash || value.GetHashCode() == equal.GetHashCode(), name);
+            Assert.True(value.GetHashCode() == equal.GetHashCode(), name);
         }
         Assert.True(new IdDto(server, 1) == new IdDto(server, 1));
         Assert.True((IdDto)null == null);

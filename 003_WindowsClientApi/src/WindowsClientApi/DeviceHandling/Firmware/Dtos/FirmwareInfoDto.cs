@@ -143,7 +143,8 @@ namespace WindowsClientApi.DeviceHandling.Firmware.Dtos
 
         public override int GetHashCode()
         {
-            return HashCode.Combine(FirmwareId, HardwareIds, FirmwareVersion);
+            // Equality may rest on FirmwareId alone or on version and hardware ids, so no field can be hashed consistently.
+            return 0;
         }
     }
 }
