@@ -171,6 +171,8 @@ public class UtilityJobTests
         encoder.VideoEncodingCapabilities.Remove(VideoEncodingDto.Mjpeg);
         Assert.False(encoder.IsIdentical(Encoder(30, false, 1920, 1280)));
         Assert.False(encoder.IsIdentical(null));
+        Assert.False(encoder.IsIdentical(VideoEncoderCapabilitiesDto.Empty));
+        Assert.False(VideoEncoderCapabilitiesDto.Empty.IsIdentical(encoder));
         Assert.Equal("Encoder (token)", encoder.ToString());
         Assert.Equal(string.Empty, VideoEncoderCapabilitiesDto.Empty.ToString());
     }

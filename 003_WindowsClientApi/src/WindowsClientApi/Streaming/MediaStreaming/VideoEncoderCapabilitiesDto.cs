@@ -66,6 +66,11 @@ public class VideoEncoderCapabilitiesDto
 
     private bool HasIdenticalVideoEncodingSupport(VideoEncoderCapabilitiesDto other)
     {
+        if (VideoEncodingCapabilities == null || other.VideoEncodingCapabilities == null)
+        {
+            return false;
+        }
+
         var ourCapabilities = VideoEncodingCapabilities.Keys;
         var otherCapabilities = other.VideoEncodingCapabilities.Keys;
 
