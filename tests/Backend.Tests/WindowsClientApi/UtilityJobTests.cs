@@ -147,7 +147,10 @@ public class UtilityJobTests
         var large = new string('a', 30000);
         Assert.Equal(large, JsonBase.Parse(new JsonString(large).JsonEncodedWithoutWhiteSpaces).ValueAsString);
 
-        foreach (var bad in new[] { "", "{", "[1,", "{\"a\" 1}", "{\"a\":1,\"a\":2}", "-1", "tru", "\"open" })
+        var folder = Assert.IsType<JsonDict>(JsonBase.Parse("{\"path\":\"C:\\\\dir\\\\\",\"count\":-1}"));
+        Assert.Equal(-1, folder["count"].ValueAsInt);
+
+        foreach (var bad in new[] { "", "{", "[1,", "{\"a\" 1}", "{\"a\":1,\"a\":2}", "-", "tru", "\"open" })
         {
             Assert.Null(JsonBase.Parse(bad));
         }

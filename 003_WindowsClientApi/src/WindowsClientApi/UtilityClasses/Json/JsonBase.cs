@@ -252,7 +252,7 @@ namespace WindowsClientApi.UtilityClasses.Json
 
         private static JsonInt TryParseToInt(string jsonString, ref int index)
         {
-            if ((jsonString[index] < '0') || (jsonString[index] > '9'))
+            if ((jsonString[index] != '-') && ((jsonString[index] < '0') || (jsonString[index] > '9')))
             {
                 return null;
             }
@@ -292,9 +292,9 @@ namespace WindowsClientApi.UtilityClasses.Json
             }
 
             var i = index + 1;
-            while ((i < jsonString.Length) && ((jsonString[i] != '\"') || (jsonString[i - 1] == '\\')))
+            while ((i < jsonString.Length) && (jsonString[i] != '\"'))
             {
-                i++;
+                i += (jsonString[i] == '\\') ? 2 : 1;
             }
 
             if (i >= jsonString.Length)
