@@ -16,7 +16,7 @@ namespace WindowsClientApi.DeviceHandling.UserHandling
         }
         
         [DataMember]
-        public ServerIdDto ServerId { get; }
+        public ServerIdDto ServerId { get; private set; }
 
         [DataMember]
         public DeviceConnection DeviceConnection { get; set; }
