@@ -1,3 +1,5 @@
+using System.Runtime.Serialization;
+using System.ServiceModel.Description;
 using System.Text.Json;
 using WindowsClientApi.Common;
 using WindowsClientApi.Common.Decoder;
@@ -29,6 +31,8 @@ using WindowsClientApi.VideoSourceHandling.Recording;
 using Xunit;
 using JobOwnerDto = WindowsClientApi.Common.Jobs.JobOwnerDto;
 using Legacy = WindowsClientApi.Video.LiveViewLayout;
+using LegacyVmd = WindowsClientApi.Video.MotionDetection;
+using SystemRemovedResultDto = WindowsClientApi.Services.AxisConnect.SystemRemovedResultDto;
 
 namespace Backend.Tests.WindowsClientApi;
 
@@ -73,6 +77,27 @@ public class DtoBehaviourTests
         Assert.True(new IdDto(server, 1) == new IdDto(server, 1));
         Assert.True((IdDto)null == null);
         Assert.True(new IdDto(server, 1) != null);
+    }
+
+    [Fact]
+    public void LegacyContractsTravelThroughTheDataContractSerializer()
+    {
+        static T RoundTrip<T>(T value)
+        {
+            var serializer = new DataContractSerializer(typeof(T));
+            using var stream = new MemoryStream();
+            serializer.WriteObject(stream, value);
+            stream.Position = 0;
+            return (T)serializer.ReadObject(stream);
+        }
+
+        var removed = RoundTrip(new SystemRemovedResultDto(true, 3, 2, true, false, true, true));
+        Assert.Equal((3, 2, false, true), (removed.DevicesBeforeRemoval, removed.DevicesRemoved, removed.CommunicationAgentRemoved, removed.SystemRemoved));
+        var area = new LegacyVmd.AcapVmd.VmdAreaDto(new List<LegacyVmd.AcapVmd.PointDto>());
+        var vmd = RoundTrip(new LegacyVmd.VmdConfigurationDto(new LegacyVmd.AcapVmd.VmdAreaConfigurationDto(area, new[] { area })));
+        Assert.Single(vmd.VmdAreaConfiguration.ExcludeAreas);
+        Assert.Equal("GetAllCameraStorageInfo",
+            Assert.Single(ContractDescription.GetContract(typeof(global::WindowsClientApi.Video.Recording.ICameraStorageInfoFacade)).Operations).Name);
     }
 
     [Fact]

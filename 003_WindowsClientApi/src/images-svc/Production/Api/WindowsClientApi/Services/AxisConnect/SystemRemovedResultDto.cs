@@ -24,24 +24,24 @@ namespace WindowsClientApi.Services.AxisConnect
         }
 
         [DataMember]
-        public bool SucceededToGetDevices { get; }
+        public bool SucceededToGetDevices { get; private set; }
 
         [DataMember]
-        public int DevicesBeforeRemoval { get; }
+        public int DevicesBeforeRemoval { get; private set; }
 
         [DataMember]
-        public int DevicesRemoved { get; }
+        public int DevicesRemoved { get; private set; }
 
         [DataMember]
-        public bool VmsRemoved { get; }
+        public bool VmsRemoved { get; private set; }
 
         [DataMember]
-        public bool CommunicationAgentRemoved { get; }
+        public bool CommunicationAgentRemoved { get; private set; }
 
         [DataMember]
-        public bool FolderRemoved { get; }
+        public bool FolderRemoved { get; private set; }
 
         [DataMember]
-        public bool SystemRemoved { get; }
+        public bool SystemRemoved { get; private set; }
     }
 }
