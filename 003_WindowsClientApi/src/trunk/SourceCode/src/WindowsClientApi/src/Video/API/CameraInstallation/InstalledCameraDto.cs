@@ -16,9 +16,9 @@ namespace WindowsClientApi.Video.CameraInstallation
         }
 
         [DataMember]
-        public int CameraId { get; }
+        public int CameraId { get; private set; }
 
         [DataMember]
-        public string CameraName { get; }
+        public string CameraName { get; private set; }
     }
 }
