@@ -1,3 +1,5 @@
+using System.Runtime.Serialization;
+using System.ServiceModel.Description;
 using System.Text.Json;
 using WindowsClientApi.Common;
 using WindowsClientApi.Common.Decoder;
@@ -29,6 +31,8 @@ using WindowsClientApi.VideoSourceHandling.Recording;
 using Xunit;
 using JobOwnerDto = WindowsClientApi.Common.Jobs.JobOwnerDto;
 using Legacy = WindowsClientApi.Video.LiveViewLayout;
+using LegacyVmd = WindowsClientApi.Video.MotionDetection;
+using SystemRemovedResultDto = WindowsClientApi.Services.AxisConnect.SystemRemovedResultDto;
 
 namespace Backend.Tests.WindowsClientApi;
 
@@ -37,7 +41,7 @@ public class DtoBehaviourTests
     private static readonly DateTime Start = new(2024, 5, 1, 10, 0, 0, DateTimeKind.Utc);
 
     [Fact]
-    public void EqualValuesAreEqualAndHashAlikeWhereTheCodeSaysSo()
+    public void EqualValuesAreEqualAndHashAlike()
     {
         var server = Guid.NewGuid();
         VideoTrackDto Track(int height) => new(VideoEncodingDto.H264, new NumericImageResolutionDto(640, height), 25);
@@ -46,33 +50,54 @@ public class DtoBehaviourTests
         FirmwareInfoDto Firmware(int? firmwareId, string version, params string[] hardwareIds) =>
             new(1, 1, firmwareId, hardwareIds, version, "path", "track", "hash", false, "notes", default);
 
-        var cases = new (object Value, object Equal, object Other, bool ValueHash)[]
+        var cases = new (object Value, object Equal, object Other)[]
         {
-            (new IdDto(server, 1), new IdDto(server, 1), new IdDto(Guid.NewGuid(), 1), true),
-            (new ServerIdDto(server), (ServerIdDto)server, new ServerIdDto(Guid.NewGuid()), true),
-            (new NodeIdDto("t"), (NodeIdDto)"t", new PtzConfigurationIdDto("t"), true),
-            (Firmware(9, "10.1", "a"), Firmware(9, "11.0", "b"), Firmware(8, "10.1", "a"), false),
-            (Firmware(null, "10.1", "a", "b"), Firmware(9, "10.1", "b", "a"), Firmware(null, "10.1", "a"), false),
-            (Track(480), Track(480), Track(360), true),
-            (Media("a", false), Media("b", false), Media("a", true), true),
-            (new NumericImageResolutionDto(640, 480), new NumericImageResolutionDto(640, 480), new NumericImageResolutionDto(480, 640), true),
-            (new NtpManualServerDto("h"), new NtpAcsServerDto("h"), new NtpManualServerDto("g"), true),
+            (new IdDto(server, 1), new IdDto(server, 1), new IdDto(Guid.NewGuid(), 1)),
+            (new ServerIdDto(server), (ServerIdDto)server, new ServerIdDto(Guid.NewGuid())),
+            (new NodeIdDto("t"), (NodeIdDto)"t", new PtzConfigurationIdDto("t")),
+            (Firmware(9, "10.1", "a"), Firmware(9, "11.0", "b"), Firmware(8, "10.1", "a")),
+            (Firmware(null, "10.1", "a", "b"), Firmware(9, "10.1", "b", "a"), Firmware(null, "10.1", "a")),
+            (Track(480), Track(480), Track(360)),
+            (Media("a", false), Media("b", false), Media("a", true)),
+            (new NumericImageResolutionDto(640, 480), new NumericImageResolutionDto(640, 480), new NumericImageResolutionDto(480, 640)),
+            (new NtpManualServerDto("h"), new NtpAcsServerDto("h"), new NtpManualServerDto("g")),
             (new NtpManualSourceDto(new[] { new NtpManualServerDto("h") }), new NtpManualSourceDto(new[] { new NtpManualServerDto("h") }),
-                new NtpManualSourceDto(new[] { new NtpManualServerDto("g") }), true),
-            (new Legacy.GridLayoutItemDto(5, 1, null, 0, false, 0, 0, 1, 1, 0), new Legacy.HotspotLayoutItemDto(5, 2, 7, 0, true), new Legacy.GridLayoutItemDto(6, 1, null, 0, false, 0, 0, 1, 1, 0), false),
+                new NtpManualSourceDto(new[] { new NtpManualServerDto("g") })),
+            (new Legacy.GridLayoutItemDto(5, 1, null, 0, false, 0, 0, 1, 1, 0), new Legacy.HotspotLayoutItemDto(5, 2, 7, 0, true), new Legacy.GridLayoutItemDto(6, 1, null, 0, false, 0, 0, 1, 1, 0)),
         };
 
-        foreach (var (value, equal, other, valueHash) in cases)
+        foreach (var (value, equal, other) in cases)
         {
             var name = value.GetType().Name;
             Assert.True(value.Equals(equal), name);
             Assert.False(value.Equals(other), name);
             Assert.False(value.Equals(null), name);
-            Assert.True(!valueHash || value.GetHashCode() == equal.GetHashCode(), name);
+            Assert.True(value.GetHashCode() == equal.GetHashCode(), name);
         }
         Assert.True(new IdDto(server, 1) == new IdDto(server, 1));
         Assert.True((IdDto)null == null);
         Assert.True(new IdDto(server, 1) != null);
+    }
+
+    [Fact]
+    public void LegacyContractsTravelThroughTheDataContractSerializer()
+    {
+        static T RoundTrip<T>(T value)
+        {
+            var serializer = new DataContractSerializer(typeof(T));
+            using var stream = new MemoryStream();
+            serializer.WriteObject(stream, value);
+            stream.Position = 0;
+            return (T)serializer.ReadObject(stream);
+        }
+
+        var removed = RoundTrip(new SystemRemovedResultDto(true, 3, 2, true, false, true, true));
+        Assert.Equal((3, 2, false, true), (removed.DevicesBeforeRemoval, removed.DevicesRemoved, removed.CommunicationAgentRemoved, removed.SystemRemoved));
+        var area = new LegacyVmd.AcapVmd.VmdAreaDto(new List<LegacyVmd.AcapVmd.PointDto>());
+        var vmd = RoundTrip(new LegacyVmd.VmdConfigurationDto(new LegacyVmd.AcapVmd.VmdAreaConfigurationDto(area, new[] { area })));
+        Assert.Single(vmd.VmdAreaConfiguration.ExcludeAreas);
+        Assert.Equal("GetAllCameraStorageInfo",
+            Assert.Single(ContractDescription.GetContract(typeof(global::WindowsClientApi.Video.Recording.ICameraStorageInfoFacade)).Operations).Name);
     }
 
     [Fact]
@@ -141,6 +166,9 @@ public class DtoBehaviourTests
 
         var known = new DeviceModelInfoDto(Start, null, default(DateTime), new List<DeviceReplacementInfoDto>());
         Assert.True(!known.PendingData && !known.NoEndOfSupportData && known.NoEndOfSoftwareSupportData && known.NoReplacementData);
+        var pending = new DeviceModelInfoDto(null, null, null, null);
+        Assert.True(pending.PendingData && !pending.NoDataAvailable && pending.NoReplacementData);
+        Assert.True(new DeviceNtpSettingsDto(Guid.NewGuid(), new IdDto(1), null, true, null, null, null, null, null, null, null).IsSupported);
 
         var job = new ServerJobDto(Guid.NewGuid(), default, null, null, null, true, false, null, Start, null, Start, JobStatusDto.Start, 0, "server");
         Assert.True(job.IsRunning && !job.IsFinished);
