@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Backend.Tests.AcsCore;
 
-/// <summary>Frame and byte-stream encryption (J33, J34) and the mapping of media exceptions to alarms (J35).</summary>
+/// <summary>Frame and byte-stream encryption and the mapping of media exceptions to alarms.</summary>
 public class EncryptionAndAlarmTests
 {
     private static readonly IAesEncryptionService Aes = new AesEncryptionService();

@@ -96,7 +96,7 @@ public sealed class ExportTests : IDisposable
             asf.Samples);
     }
 
-    /// <summary>S9: a stream of a single content frame was lost at Stop; a metadata frame, counted as content, could not be written.</summary>
+    /// <summary>A stream of a single content frame was lost at Stop; a metadata frame, counted as content, could not be written.</summary>
     [Theory]
     [InlineData(false, 0L)]
     [InlineData(true, 1_000_000L)]

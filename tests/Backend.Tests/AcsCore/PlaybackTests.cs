@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Backend.Tests.AcsCore;
 
-/// <summary>Playing recordings back by time, across files, with their metadata (J6, J7, J8, J11, J12, J13).</summary>
+/// <summary>Playing recordings back by time, across files, with their metadata.</summary>
 public sealed class PlaybackTests : IDisposable
 {
     private readonly RecordingFolder folder = new();

@@ -8,7 +8,7 @@ using static Backend.Tests.RecordingConverter.ContainerReader;
 
 namespace Backend.Tests.AcsCore;
 
-/// <summary>Recording a stream into rolling media, index and metadata files (J4, J5, J9, J10).</summary>
+/// <summary>Recording a stream into rolling media, index and metadata files.</summary>
 public class RecordingTests
 {
     [Fact]

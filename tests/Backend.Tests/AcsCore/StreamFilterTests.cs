@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Backend.Tests.AcsCore;
 
-/// <summary>The live-pipeline filters (jobs J25-J32), each driven through its public class.</summary>
+/// <summary>The live-pipeline filters, each driven through its public class.</summary>
 public class StreamFilterTests
 {
     [Theory]

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Backend.Tests.AcsCore;
 
-/// <summary>Camera streaming over VAPIX (J20-J23): URLs, filter threads against the camera stand-in, bitrate sizing.</summary>
+/// <summary>Camera streaming over VAPIX: URLs, filter threads against the camera stand-in, bitrate sizing.</summary>
 public class VapixStreamingTests
 {
     [Fact]

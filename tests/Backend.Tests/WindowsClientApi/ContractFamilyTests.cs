@@ -17,7 +17,7 @@ namespace Backend.Tests.WindowsClientApi;
 /// <summary>Jobs that span whole families of the contract assembly, found by reflection.</summary>
 public class ContractFamilyTests
 {
-    // The assembly the remoting layer is pointed at (J1) is the one scanned here.
+    // The assembly the remoting layer is pointed at is the one scanned here.
     private static readonly Type[] ApiTypes =
         new SerializerConfiguration().KnownAssemblies.SelectMany(a => a.GetTypes()).ToArray();
 
