@@ -213,10 +213,10 @@ public sealed class ExportTests : IDisposable
             else
             {
                 Assert.Equal('S', (char)record);
-                var stream = reader.ReadUInt16();
+                var streamNumber = reader.ReadUInt16();
                 var time = (long)reader.ReadUInt64();
                 Assert.Equal(0u, reader.ReadUInt32());
-                samples.Add((stream, time, reader.ReadBytes(reader.ReadInt32())));
+                samples.Add((streamNumber, time, reader.ReadBytes(reader.ReadInt32())));
             }
         }
 

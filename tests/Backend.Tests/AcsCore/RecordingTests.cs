@@ -39,9 +39,9 @@ public class RecordingTests
         var stored = new List<MediaFrame>();
         foreach (var file in files)
         {
-            using (var version = new BinaryReader(File.OpenRead(folder.Path(file, ".acsm"))))
+            using (var reader = new BinaryReader(File.OpenRead(folder.Path(file, ".acsm"))))
             {
-                Assert.Equal((uint)TestMedia.Handler.CurrentVersion, version.ReadUInt32());
+                Assert.Equal((uint)TestMedia.Handler.CurrentVersion, reader.ReadUInt32());
             }
 
             var media = folder.ReadMedia(file);

@@ -14,7 +14,7 @@ using LegacyViewFrameDto = WindowsClientApi.Video.LiveViewLayout.ViewFrameDto;
 
 namespace Backend.Tests.WindowsClientApi;
 
-/// <summary>Jobs that span whole families of the contract assembly, found by reflection.</summary>
+/// <summary>Checks that span whole families of the contract assembly, found by reflection.</summary>
 public class ContractFamilyTests
 {
     // The assembly the remoting layer is pointed at is the one scanned here.

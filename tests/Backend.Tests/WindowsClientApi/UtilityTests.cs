@@ -26,7 +26,7 @@ using VshAcapVmdConfigurationException = WindowsClientApi.VideoSourceHandling.Mo
 
 namespace Backend.Tests.WindowsClientApi;
 
-public class UtilityJobTests
+public class UtilityTests
 {
     [Theory]
     [InlineData(SecurityMode.HttpBasic, false, false, SecurityMode.HttpDigest, SecurityMode.HttpBasic, SecurityMode.HttpsBasic, SecurityMode.HttpBasic)]
