@@ -50,11 +50,11 @@ namespace AcsCore.FrameProcessing
         {
             Parameter.RequiresNotNull(inputMediaType);
 
-            var ip = new ImageProcessorClass();
-            ip.InitializeRedacting((int)resolution.Width, (int)resolution.Height);
-            var iRedactionController = ip as IRedactionController;
+            var imageProcessor = new ImageProcessorClass();
+            imageProcessor.InitializeRedacting((int)resolution.Width, (int)resolution.Height);
+            var iRedactionController = imageProcessor as IRedactionController;
 
-            axisImageProcessor = ip as IMediaObject;
+            axisImageProcessor = imageProcessor as IMediaObject;
 
             Utility.ThrowExceptionForHResult(
                 axisImageProcessor.SetInputType(0, inputMediaType, Flags.DmoSetTypes.DmoNone),

@@ -232,8 +232,7 @@ namespace AcsCore.MediaFileFormat
             if (mediaFrame.MajorFormat == MajorFormat.MediaType)
             {
                 var mediaInformation = this.axisMediaTypeService.GetMediaInformation(mediaFrame);
-                var audioInformation = mediaInformation.Audio;
-                this.audioEncoding = audioInformation?.AudioEncoding ?? AudioEncoding.Unknown;
+                this.audioEncoding = mediaInformation.Audio?.AudioEncoding ?? AudioEncoding.Unknown;
                 this.videoEncoding = mediaInformation.Video?.VideoEncoding ?? VideoEncoding.Unknown;
 
                 // Lets not propagate any media type frames downstream. Use our own.

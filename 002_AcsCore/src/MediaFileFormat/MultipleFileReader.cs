@@ -346,25 +346,25 @@ namespace AcsCore.MediaFileFormat {
                     return MediaFrame.CreateEndOfStreamFrame(EndOfStreamDescription.Normal);
                 }
 
-                var metaDataFrame = fileFormatReader!.Read();
-                if (!(currentMediaType!.Equals(metaDataFrame))) {
-                    log.Debug("Ending stream because media type {0} has different content than {1}", metaDataFrame, currentMediaType);
+                var mediaTypeFrame = fileFormatReader!.Read();
+                if (!(currentMediaType!.Equals(mediaTypeFrame))) {
+                    log.Debug("Ending stream because media type {0} has different content than {1}", mediaTypeFrame, currentMediaType);
                     LoadFileReaders(default);
                     return MediaFrame.CreateEndOfStreamFrame(EndOfStreamDescription.Normal);
                 }
 
-                var mediaFrame2 = fileFormatReader.Read();
-                if (mediaFrame2.MajorFormat == MajorFormat.TimeShift) {
-                    mediaFrame2 = fileFormatReader.Read();
+                var mediaFrame = fileFormatReader.Read();
+                if (mediaFrame.MajorFormat == MajorFormat.TimeShift) {
+                    mediaFrame = fileFormatReader.Read();
                 }
 
-                return mediaFrame2;
-            } catch (EndOfStreamException e2) {
-                log.Warn("Could not read media frame: {0}", e2);
+                return mediaFrame;
+            } catch (EndOfStreamException e) {
+                log.Warn("Could not read media frame: {0}", e);
                 LoadFileReaders(default);
                 return MediaFrame.CreateEndOfStreamFrame(EndOfStreamDescription.Normal);
-            } catch (MediaException e3) {
-                log.Warn("Could not read media frame: {0}", e3);
+            } catch (MediaException e) {
+                log.Warn("Could not read media frame: {0}", e);
                 LoadFileReaders(default);
                 return MediaFrame.CreateEndOfStreamFrame(EndOfStreamDescription.Normal);
             }

@@ -42,9 +42,8 @@ namespace AcsCore.MediaStreaming
                 case MajorFormat.ApplicationData:
                     if (this.mediaStartTime == DateTime.MaxValue)
                     {
-                        DateTime startTime;
-                        this.lastTimeStamp = startTime = mediaFrame.StartTime;
-                        this.mediaStartTime = startTime;
+                        this.lastTimeStamp = mediaFrame.StartTime;
+                        this.mediaStartTime = mediaFrame.StartTime;
                         this.loopStartTime = DateTime.UtcNow;
                     }
 

@@ -59,7 +59,7 @@ public static class Program
                 return 0;
             }
 
-            var (fileContainerFormat, remainingArgs) = GetFileEncodingFromProgramArgs(args);
+            var (fileContainerFormat, remainingArgs) = GetFileContainerFormatFromProgramArgs(args);
             args = remainingArgs;
 
             Console.WriteLine($"Starting to converting with encoding: {fileContainerFormat}, args: {string.Join(", ", args)}");
@@ -113,15 +113,15 @@ public static class Program
         return $"{titleAttribute} {versionAttribute} {copyrightAttribute}";
     }
 
-    private static (FileContainerFormat FileContainerFormat, string[] RemainingArgs) GetFileEncodingFromProgramArgs(string[] args)
+    private static (FileContainerFormat FileContainerFormat, string[] RemainingArgs) GetFileContainerFormatFromProgramArgs(string[] args)
     {
         var formatArgument = args.SingleOrDefault(a => a.StartsWith("-format:", StringComparison.InvariantCultureIgnoreCase));
         if (formatArgument == null) // No format specified
             return (FileContainerFormat.Matroska, args);
 
-        var formatArgStrings = formatArgument.Split(':').Skip(1).FirstOrDefault()?.ToLowerInvariant();
+        var formatName = formatArgument.Split(':').Skip(1).FirstOrDefault()?.ToLowerInvariant();
         var remainingArgs = args.Where(a => a != formatArgument).ToArray();
-        switch (formatArgStrings)
+        switch (formatName)
         {
             case "mkv": return (FileContainerFormat.Matroska, remainingArgs);
             case "mp4": return (FileContainerFormat.Mp4, remainingArgs);
@@ -159,7 +159,7 @@ public static class Program
         IWriteFilter<MediaFrame>? writeFilter = null;
         try
         {
-            (writeFilter, outputFileStream) = CreateTypeConverterFilter(outputFilePath, fileContainerFormat);
+            (writeFilter, outputFileStream) = CreateContainerWriteFilter(outputFilePath, fileContainerFormat);
 
             using var inputFileStream = new FileStream(inputFilePath, FileMode.Open);
             using var binaryReader = new BinaryReader(inputFileStream);
@@ -200,7 +200,7 @@ public static class Program
         return true;
     }
 
-    private static (IWriteFilter<MediaFrame> WriteFilter, FileStream OutputFileStream) CreateTypeConverterFilter(
+    private static (IWriteFilter<MediaFrame> WriteFilter, FileStream OutputFileStream) CreateContainerWriteFilter(
         string outputFilePath, FileContainerFormat fileContainerFormat)
     {
         switch (fileContainerFormat)
@@ -209,7 +209,7 @@ public static class Program
                 var fileStream = File.Create(outputFilePath);
 
                 var matroskaFilter =
-                    new MatroskaStreamWriter((ushort) 10, 1000000u, position => fileStream.Position = (long) position)
+                    new MatroskaStreamWriter(10, 1000000u, position => fileStream.Position = (long) position)
                     {
                         Output = new TargetWriteFilter(new TargetWriter(fileStream.Write)),
                         GlobalTags =

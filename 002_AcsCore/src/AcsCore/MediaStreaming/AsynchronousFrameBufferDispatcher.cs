@@ -72,8 +72,7 @@ namespace AcsCore.MediaStreaming
 
       ThrowIfOutputException();
 
-      var sendAsync = await actionBlock.SendAsync(mediaItem, ct);
-      if (!sendAsync)
+      if (!await actionBlock.SendAsync(mediaItem, ct))
       {
         ThrowIfOutputException();
       }

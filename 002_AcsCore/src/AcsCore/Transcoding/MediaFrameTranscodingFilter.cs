@@ -72,19 +72,17 @@ namespace AcsCore.Transcoding
       Asserter.Requires(output != null, "Output has not been set.");
       log.Trace(mediaItem);
 
-      var mediaFrame = mediaItem;
-
       switch (mediaItem.MajorFormat)
       {
         case MajorFormat.Header:
           {
             if (transcodingConfiguration != null)
             {
-              InitializeVideoProcessing(mediaFrame);
+              InitializeVideoProcessing(mediaItem);
             }
             else
             {
-              output.Write(mediaFrame);
+              output.Write(mediaItem);
               isMediaTypeSent = true;
             }
 
@@ -95,11 +93,11 @@ namespace AcsCore.Transcoding
           {
             if (transcodingConfiguration != null)
             {
-              TranscodeAndWriteFrame(mediaFrame);
+              TranscodeAndWriteFrame(mediaItem);
             }
             else
             {
-              output.Write(mediaFrame);
+              output.Write(mediaItem);
             }
 
             break;
@@ -107,7 +105,7 @@ namespace AcsCore.Transcoding
 
         case MajorFormat.Audio:
           {
-            if (mediaFrame.StartTime >= startTime)
+            if (mediaItem.StartTime >= startTime)
             {
               if (!isMediaTypeSent)
               {
@@ -115,7 +113,7 @@ namespace AcsCore.Transcoding
               }
               else
               {
-                output.Write(mediaFrame);
+                output.Write(mediaItem);
               }
             }
 
@@ -124,7 +122,7 @@ namespace AcsCore.Transcoding
 
         default:
           {
-            output.Write(mediaFrame);
+            output.Write(mediaItem);
             break;
           }
       }
@@ -244,10 +242,10 @@ namespace AcsCore.Transcoding
 
       var encodedBuffer = frameEncoder.Encode(mediaFrame, processedOutputBuffer);
 
-      encodedBuffer.GetBufferAndLength(out var pData, out var lenghtInBytes);
+      encodedBuffer.GetBufferAndLength(out var pData, out var lengthInBytes);
 
-      var outputBuffer = new byte[lenghtInBytes];
-      Marshal.Copy(pData, outputBuffer, 0, (int)lenghtInBytes);
+      var outputBuffer = new byte[lengthInBytes];
+      Marshal.Copy(pData, outputBuffer, 0, (int)lengthInBytes);
 
       var isIFrame = outputMediaSubType != MediaSubtypes.H264 || IsIdrPicture(outputBuffer);
 
@@ -294,9 +292,7 @@ namespace AcsCore.Transcoding
       var ppsNalUnits = dataSpans.Where(u => H264NalUnitUtility.GetNalUnitTypeFromNalUnitHeader(u[0]) == Axis.MediaStreaming.Codecs.H264.H264NalUnitType.PictureParameterSet);
       var nalUnits = spsNalUnits.Concat(ppsNalUnits).ToArray();
 
-      var mediaType = axisMediaTypeService.CreateH264VideoType(nalUnits, frameRate, DirectShowMediaSubtype.H264, overrideAspectRatio);
-
-      return mediaType;
+      return axisMediaTypeService.CreateH264VideoType(nalUnits, frameRate, DirectShowMediaSubtype.H264, overrideAspectRatio);
     }
   }
 }

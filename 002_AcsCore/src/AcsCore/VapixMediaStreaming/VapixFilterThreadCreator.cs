@@ -338,11 +338,11 @@ namespace AcsCore.VapixMediaStreaming
                     whenToStartPlayback: null,
                     mediaTimeMappingUpdated: mediaTimeMappingUpdated );
 
-            var twoByteFilter = configuration.VideoConfiguration?.EncodingConfiguration.Encoding;
+            var videoEncoding = configuration.VideoConfiguration?.EncodingConfiguration.Encoding;
 
             IWriteFilter<MediaFrame> rtspMediaFrameTargetFilter;
 
-            if (twoByteFilter == VideoEncoding.H265 || twoByteFilter == VideoEncoding.H264)
+            if (videoEncoding == VideoEncoding.H265 || videoEncoding == VideoEncoding.H264)
             {
                 // Set up for AVC filter (2 bytes non sync point) and then for
                 // the other original filter. (Drop GOP).
@@ -442,7 +442,7 @@ namespace AcsCore.VapixMediaStreaming
 
             var networkCredential = new NetworkCredential(camera.UserName, camera.Password);
 
-            var httpConnectionConfiguration = new HttpConnectionConfiguration(
+            return new HttpConnectionConfiguration(
                 accessUri,
                 networkCredential,
                 connectTimeout,
@@ -452,7 +452,6 @@ namespace AcsCore.VapixMediaStreaming
                 camera.RemoteCertificateValidationCallback,
                 camera.InterfaceId,
                 proxyAddress: camera.ProxyAddress);
-            return httpConnectionConfiguration;
         }
 
         private void BuildMultipartHttpMjpegFilters(

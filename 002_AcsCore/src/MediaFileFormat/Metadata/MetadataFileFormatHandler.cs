@@ -12,7 +12,7 @@ namespace AcsCore.MediaFileFormat.Metadata
     {
         public const string DefaultFileNameSuffix = ".acsmd";
 
-        public static uint CurrentVersion => ((uint)0);
+        public static uint CurrentVersion => 0;
 
         private const int MaxAllowedFrameSize = 10 * 1024 * 1024;
 

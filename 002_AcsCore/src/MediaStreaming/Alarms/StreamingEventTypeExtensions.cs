@@ -87,8 +87,8 @@ namespace AcsCore.MediaStreaming.Alarms
         /// <exception cref="ArgumentException">Thrown when StreamingEventType is missing for <paramref name="mediaExceptionType"/>.</exception>
         public static StreamingEventType GetStreamingEventType([NotNull] Type mediaExceptionType)
         {
-            var fieldInfo = typeof(StreamingEventType).GetFields();
-            var field = fieldInfo.SingleOrDefault(fi => fi.GetCustomAttribute<StreamingEventTypeExceptionAttribute>()?.ExceptionType == mediaExceptionType);
+            var fields = typeof(StreamingEventType).GetFields();
+            var field = fields.SingleOrDefault(fi => fi.GetCustomAttribute<StreamingEventTypeExceptionAttribute>()?.ExceptionType == mediaExceptionType);
             if (field != null && Enum.TryParse(field.Name, out StreamingEventType streamingEventType))
             {
                 return streamingEventType;

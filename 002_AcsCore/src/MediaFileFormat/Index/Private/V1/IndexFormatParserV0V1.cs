@@ -213,7 +213,7 @@ namespace AcsCore.MediaFileFormat.Index.Private.V1
         }
 
         private bool TryGetLatestKnownGopFrameHeader(MajorFormat[] formats,
-            out IndexFrameHeader latestKnownTime)
+            out IndexFrameHeader latestKnownFrameHeader)
         {
             IndexFrameHeader bestFrameHeader = null;
 
@@ -233,7 +233,7 @@ namespace AcsCore.MediaFileFormat.Index.Private.V1
                 bestFrameHeader = indexFrameHeader.Time > bestFrameHeader.Time ? indexFrameHeader : bestFrameHeader;
             }
 
-            latestKnownTime = bestFrameHeader;
+            latestKnownFrameHeader = bestFrameHeader;
             return bestFrameHeader != null;
         }
 
