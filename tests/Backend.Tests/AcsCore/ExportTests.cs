@@ -96,7 +96,7 @@ public sealed class ExportTests : IDisposable
             asf.Samples);
     }
 
-    /// <summary>S9: a stream of a single content frame was lost at Stop; a metadata frame, counted as content, could not be written.</summary>
+    /// <summary>A stream of a single content frame was lost at Stop; a metadata frame, counted as content, could not be written.</summary>
     [Theory]
     [InlineData(false, 0L)]
     [InlineData(true, 1_000_000L)]
@@ -213,10 +213,10 @@ public sealed class ExportTests : IDisposable
             else
             {
                 Assert.Equal('S', (char)record);
-                var stream = reader.ReadUInt16();
+                var streamNumber = reader.ReadUInt16();
                 var time = (long)reader.ReadUInt64();
                 Assert.Equal(0u, reader.ReadUInt32());
-                samples.Add((stream, time, reader.ReadBytes(reader.ReadInt32())));
+                samples.Add((streamNumber, time, reader.ReadBytes(reader.ReadInt32())));
             }
         }
 

@@ -1,21 +1,21 @@
-using System;
+namespace WindowsClientApi.DeviceHandling.Devices;
+
 using System.Runtime.Serialization;
 
-namespace WindowsClientApi.DeviceHandling.Devices
+public enum SecurityMode
 {
-    [Flags]
-    [DataContract]
-    public enum SecurityModesActive
-    {
-        [EnumMember]
-        None = 0x00,
-        [EnumMember]
-        Http = 0x01,
-        [EnumMember]
-        Https = 0x02,
-        [EnumMember]
-        Basic = 0x04,
-        [EnumMember]
-        Digest = 0x08
-    }
+    [EnumMember]
+    NotDefined = -1,
+
+    [EnumMember]
+    HttpBasic,
+
+    [EnumMember]
+    HttpDigest,
+
+    [EnumMember]
+    HttpsBasic,
+
+    [EnumMember]
+    HttpsDigest
 }
