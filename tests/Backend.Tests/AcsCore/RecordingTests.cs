@@ -1,5 +1,6 @@
 using AcsCore.MediaFileFormat;
 using AcsCore.MediaFileFormat.Index;
+using AcsCore.MediaFileFormat.Metadata;
 using Axis.MediaStreaming;
 using Axis.MediaStreaming.MediaExceptions;
 using Backend.Tests.RecordingConverter;
@@ -78,6 +79,16 @@ public class RecordingTests
         Assert.All(files, f => Assert.NotEmpty(folder.ReadMetadata(f)));
         Assert.All(metadata, f => Assert.Equal(MajorFormat.Metadata, f.MajorFormat));
         Assert.Equal(applicationData.Select(f => (f.StartTime, Convert.ToHexString(f.GetData()))), metadata.Select(f => (f.StartTime, Convert.ToHexString(f.GetData()))));
+    }
+
+    [Fact]
+    public void A_recording_without_metadata_leaves_a_metadata_file_that_reads_to_its_end()
+    {
+        using var folder = new RecordingFolder();
+        folder.Record(RecordingFolder.Stream(3).Where(f => f.MajorFormat != MajorFormat.ApplicationData));
+
+        Assert.Equal(0, new FileInfo(folder.Path(0, MetadataFileFormatHandler.DefaultFileNameSuffix)).Length);
+        Assert.Empty(folder.ReadMetadata(0));
     }
 
     [Fact]

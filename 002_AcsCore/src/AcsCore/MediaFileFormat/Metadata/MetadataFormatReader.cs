@@ -51,9 +51,9 @@ namespace AcsCore.MediaFileFormat.Metadata
         /// <inheritdoc />
         public MediaFrame GetFrame()
         {
-            InitializeIfNecessary();
             try
             {
+                InitializeIfNecessary();
                 MediaFrame mediaFrame;
                 do
                 {
