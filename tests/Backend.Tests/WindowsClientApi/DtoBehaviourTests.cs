@@ -77,6 +77,7 @@ public class DtoBehaviourTests
         Assert.True(new IdDto(server, 1) == new IdDto(server, 1));
         Assert.True((IdDto)null == null);
         Assert.True(new IdDto(server, 1) != null);
+        Assert.NotEqual(DetailedChildJobResult.AcapNoFileWithMatchingArchitecture, new ChildJobResultDto(DetailedChildJobResult.CollectDataNotSupported, default).Result);
     }
 
     [Fact]

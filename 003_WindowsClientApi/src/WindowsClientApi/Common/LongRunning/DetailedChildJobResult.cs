@@ -260,7 +260,7 @@ public enum DetailedChildJobResult {
 	CollectDataCommunicationError = 103,
 
 	[EnumMember]
-	CollectDataNotSupported = 104,
+	CollectDataNotSupported = 163,
 
 	[EnumMember]
 	EndpointNotSupported = 148,
