@@ -1,4 +1,5 @@
 using System.Globalization;
+using System.Text.Json;
 using WindowsClientApi.Admin;
 using WindowsClientApi.Common;
 using WindowsClientApi.Common.IpcRemoteFacades.Acm;
@@ -149,6 +150,12 @@ public class UtilityTests
 
         var folder = Assert.IsType<JsonDict>(JsonBase.Parse("{\"path\":\"C:\\\\dir\\\\\",\"count\":-1}"));
         Assert.Equal(-1, folder["count"].ValueAsInt);
+        Assert.Equal("C:\\dir\\", folder["path"].ValueAsString);
+        Assert.Equal("a/\n\u00e9", JsonBase.Parse("\"a\\/\\n\\u00e9\"").ValueAsString);
+        const string escaped = "C:\\dir\\\n\t\b\f\u0001 \"x\" é";
+        Assert.Equal(escaped, JsonSerializer.Deserialize<string>(new JsonString(escaped).JsonEncodedWithoutWhiteSpaces));
+        Assert.Equal(escaped, JsonBase.Parse(new JsonString(escaped).JsonEncodedWithoutWhiteSpaces).ValueAsString);
+        Assert.Equal("{\"C:\\\\dir \\\"x\\\"\":1}", JsonBase.Parse("{\"C:\\\\dir \\\"x\\\"\":1}").JsonEncodedWithoutWhiteSpaces);
 
         foreach (var bad in new[] { "", "{", "[1,", "{\"a\" 1}", "{\"a\":1,\"a\":2}", "-", "tru", "\"open" })
         {

@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace WindowsClientApi.UtilityClasses.Json
 {
@@ -302,7 +303,7 @@ namespace WindowsClientApi.UtilityClasses.Json
                 return null;
             }
 
-            var res = jsonString.Substring(index + 1, i - (index + 1)).Replace("\\\"", "\"");
+            var res = Regex.Replace(jsonString.Substring(index + 1, i - (index + 1)), @"\\(u[0-9a-fA-F]{4}|[""\\/bfnrt])", match => Regex.Unescape(match.Value));
             index = i + 1;
 
             return res;

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Text.Encodings.Web;
+using System.Text.Json;
 
 namespace WindowsClientApi.UtilityClasses.Json
 {
@@ -69,7 +71,7 @@ namespace WindowsClientApi.UtilityClasses.Json
 
                 // Append key.
                 AppendToArray(ref array, ref count, QuotationMark);
-                AppendToArray(ref array, ref count, Encoding.UTF8.GetBytes(dictionary.ElementAt(i).Key));
+                AppendToArray(ref array, ref count, Encoding.UTF8.GetBytes(JsonEncodedText.Encode(dictionary.ElementAt(i).Key, JavaScriptEncoder.UnsafeRelaxedJsonEscaping).Value));
                 AppendToArray(ref array, ref count, QuotationMark);
 
                 // Append colon that separates the key from the value, plus whitespace.

@@ -1,4 +1,6 @@
 using System.Text;
+using System.Text.Encodings.Web;
+using System.Text.Json;
 
 namespace WindowsClientApi.UtilityClasses.Json
 {
@@ -19,7 +21,7 @@ namespace WindowsClientApi.UtilityClasses.Json
         public override void AppendJsonEncodedAsUtf8Internal(bool includeWhiteSpaces, int indentationCount, ref byte[] array, ref int count)
         {
             AppendToArray(ref array, ref count, QuotationMark);
-            AppendToArray(ref array, ref count, Encoding.UTF8.GetBytes(value.Replace("\"", "\\\"")));
+            AppendToArray(ref array, ref count, Encoding.UTF8.GetBytes(JsonEncodedText.Encode(value, JavaScriptEncoder.UnsafeRelaxedJsonEscaping).Value));
             AppendToArray(ref array, ref count, QuotationMark);
         }
     }
