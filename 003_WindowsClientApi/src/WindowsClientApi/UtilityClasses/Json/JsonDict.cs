@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Text;
-using System.Text.Encodings.Web;
-using System.Text.Json;
 
 namespace WindowsClientApi.UtilityClasses.Json
 {
@@ -70,9 +67,7 @@ namespace WindowsClientApi.UtilityClasses.Json
                 AppendIndentation(includeWhiteSpaces, indentationCount + 1, ref array, ref count);
 
                 // Append key.
-                AppendToArray(ref array, ref count, QuotationMark);
-                AppendToArray(ref array, ref count, Encoding.UTF8.GetBytes(JsonEncodedText.Encode(dictionary.ElementAt(i).Key, JavaScriptEncoder.UnsafeRelaxedJsonEscaping).Value));
-                AppendToArray(ref array, ref count, QuotationMark);
+                new JsonString(dictionary.ElementAt(i).Key).AppendJsonEncodedAsUtf8Internal(includeWhiteSpaces, 0, ref array, ref count);
 
                 // Append colon that separates the key from the value, plus whitespace.
                 AppendSpace(includeWhiteSpaces, ref array, ref count);
